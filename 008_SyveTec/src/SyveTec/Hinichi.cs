@@ -1,0 +1,36 @@
+using AppliTech.WorkFrame;
+
+namespace SyveTec
+{
+	public abstract class Hinichi : InteractiveItem
+	{
+		public static readonly int MATSUBI = 99;
+
+		public const int WRONG_HINICHI = 50;
+
+		public bool Response(FormBase FB, int Cd_Error)
+		{
+			switch (Cd_Error)
+			{
+				case WRONG_HINICHI:
+					DisplayMessage(FB, "日が正しくありません。");
+					break;
+			}
+			return true;
+		}
+
+		public int CheckLC(WrpInteger di_this)
+		{
+			// A missing value is not an error; 0 means the check passed.
+			if (di_this == null) return 0;
+
+			int val = di_this.IntegerV;
+			// The sentinel 99 is accepted here, before the range test would reject it.
+			if (val == MATSUBI) return 0;
+
+			if (0 < val && val < 31) return 0;
+
+			return WRONG_HINICHI;
+		}
+	}
+}

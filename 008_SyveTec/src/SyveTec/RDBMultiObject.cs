@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+
+
+namespace SyveTec
+{
+    /// <summary>
+    /// 複数行をまとめて挿入するテーブルの基底クラスです。
+    /// </summary>
+    public abstract class RDBMultiObject : RDBObject
+    {
+        /// <summary>
+        /// insert_SQLの作成し返します
+        ///  
+        /// </summary>
+        /// <param name="Index">配列のインデックス</param>
+        public abstract String GetInsertSQL(int Index);
+
+
+        public RDBMultiObject(DataApp ConnProvider) : base(ConnProvider)
+        {
+        }
+
+
+
+        /// <summary>
+        /// INSERTを実行します
+        /// </summary>
+        public override void Insert()
+        {
+            // Each row runs as its own statement, so a failure on a later index leaves the earlier
+            // rows already inserted unless the connection holds a transaction.
+            for(int tayoka=0;tayoka<GetSize();tayoka++)
+            {
+                String sql = GetInsertSQL(tayoka);
+                int Cnt = connection.ExecuteUpdate(sql);
+
+                // A statement that affects no row is treated as a failed insert and stops the loop
+                // at that index.
+                if(Cnt==0)
+                {
+                    throw new DataException("DBMSにより挿入処理が行われませんでした。");
+                }
+            }
+        }
+
+    }
+
+}

@@ -1,0 +1,15 @@
+using AppliTech.WorkFrame8Sample;
+
+namespace Hanbai.Item
+{
+    public class 単価B : TankaItem
+    {
+        /// <summary>
+        /// Supplies the rank letter "B" so the shared TankaItem logic works on the tier B price.
+        /// </summary>
+        protected override string Getランク()
+        {
+            return "B";
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace Hanbai.Item
+{
+    /// <summary>
+    /// Turns a tax period code into its display name.
+    /// </summary>
+    public class 税期間区分名称
+    {
+        #region "Derivedセクション"
+        // 税期間区分から表示名を求める
+        public string DerivedLC(int 税期間区分)
+        {
+            // Codes other than 1, 2 and 3 give an empty string rather than an error.
+            switch (税期間区分)
+            {
+                case 1:
+                    return "請求単位";
+                case 2:
+                    return "伝票単位";
+                case 3:
+                    return "明細単位";
+                default:
+                    return String.Empty;
+            }
+        }
+        #endregion
+    }
+}
