@@ -1,0 +1,17 @@
+namespace Customizer.My
+{
+    using System.Configuration;
+
+    internal sealed partial class MySettings : ApplicationSettingsBase
+    {
+        private static MySettings defaultInstance = (MySettings) Synchronized(new MySettings());
+
+        public static MySettings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}
