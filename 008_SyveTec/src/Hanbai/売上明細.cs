@@ -148,9 +148,9 @@ namespace Hanbai
 		/// <returns>Fetch結果(明細が1行も無い時false)</returns>
 		public bool FetchQuick(WrpInteger Pk_売上伝票番号)
 		{
-			String sql = SelectSQLBase+" WHERE 売上伝票番号=" + Escape(Pk_売上伝票番号) + " ORDER BY 行番号";
+			String sql = SelectSQLBase+" WHERE 売上伝票番号=? ORDER BY 行番号";
 			this.Data.Save_売上伝票番号 = this.Data.S_売上伝票番号;
-			return FetchSingle(sql);
+			return FetchSingle(sql, Pk_売上伝票番号);
 		}
 		/// <summary>
 		/// データベースから取得した明細をすべて売上明細クラスにセットする
@@ -238,7 +238,14 @@ namespace Hanbai
 		/// <returns>売上明細テーブルのデータを削除するDELETE文</returns>
 		public override string GetDeleteSQL()
 		{
-			return "DELETE FROM 売上明細 WHERE 売上伝票番号="+Escape(Data.S_売上伝票番号);
+			return "DELETE FROM 売上明細 WHERE 売上伝票番号=?";
+		}
+		/// <summary>
+		/// DELETE文の?に渡す値(売上伝票番号)
+		/// </summary>
+		protected override object[] GetDeleteValues()
+		{
+			return new object[] { Data.S_売上伝票番号 };
 		}
 		/// <summary>
 		/// 明細は削除と挿入で更新するので(DataInputApp.Update)、UPDATE文は作成しない
@@ -257,14 +264,20 @@ namespace Hanbai
 			return GetInsertSQL(0);
 		}
 		/// <summary>
+		/// 先頭行のINSERT文の?に渡す値
+		/// </summary>
+		protected override object[] GetInsertValues()
+		{
+			return GetInsertValues(0);
+		}
+		/// <summary>
 		/// 指定された行の明細を追加するINSERT文を作成・取得
 		/// </summary>
 		/// <param name="Index">明細の行(0から)</param>
 		/// <returns>売上明細テーブルのデータを挿入する INSERT文</returns>
 		public override String GetInsertSQL(int Index)
 		{
-			// Text values are quoted and numbers are not; the value order must follow the column
-			// list.
+			// The values go in as parameters (GetInsertValues), in the order of the column list.
 			return 
 				"INSERT INTO 売上明細 ("+
 				"売上伝票番号,"+
@@ -273,13 +286,21 @@ namespace Hanbai
 				"売上数量,"+
 				"売上単価,"+
 				"売上金額)"+
-				" VALUES("+
-				""+Escape(Data.S_売上伝票番号)+","+
-				""+Escape(Data.S_行番号[Index])+","+
-				"'"+Escape(Data.S_商品コード[Index])+"',"+
-				""+Escape(Data.S_売上数量[Index])+","+
-				""+Escape(Data.S_売上単価[Index])+","+
-				""+Escape(Data.S_売上金額[Index])+")";
+				" VALUES(?,?,?,?,?,?)";
+		}
+		/// <summary>
+		/// 指定された行のINSERT文の?に渡す値
+		/// </summary>
+		/// <param name="Index">明細の行(0から)</param>
+		protected override object[] GetInsertValues(int Index)
+		{
+			return new object[] {
+				Data.S_売上伝票番号,
+				Data.S_行番号[Index],
+				Data.S_商品コード[Index],
+				Data.S_売上数量[Index],
+				Data.S_売上単価[Index],
+				Data.S_売上金額[Index] };
 		}
 
 		/// <summary>
@@ -304,8 +325,8 @@ namespace Hanbai
 			}
 			Data.S_売上伝票番号 = (WrpInteger)PrimaryKey.GetItem(0);
 			Data.Save_売上伝票番号 = Data.S_売上伝票番号;
-			String sql = SelectSQLBase+" WHERE 売上伝票番号=" + Escape(Data.Save_売上伝票番号) + " ORDER BY 行番号";
-			return FetchSingle(sql);
+			String sql = SelectSQLBase+" WHERE 売上伝票番号=? ORDER BY 行番号";
+			return FetchSingle(sql, Data.Save_売上伝票番号);
 		}
 		/// <summary>
 		/// テーブルデータを生成する

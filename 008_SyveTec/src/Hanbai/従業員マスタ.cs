@@ -135,14 +135,13 @@ namespace Hanbai
          */
         public bool FetchQuick(WrpInteger Pk_従業員コード)
         {
-            // The code is an integer, so it is written without quotes; a null code becomes NULL and
-            // matches no row.
+            // The code goes in as a parameter; a null code becomes NULL and matches no row.
             String Sql = 従業員マスタ.SelectSQLBase +
-                         " WHERE 従業員コード=" + RDBObject.Escape(Pk_従業員コード);
+                         " WHERE 従業員コード=?";
 
 
             Data.Save_従業員コード = Data.S_従業員コード;
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Pk_従業員コード);
         }
 
 
@@ -212,10 +211,10 @@ namespace Hanbai
 
             Sql =
 
-            GetRelativeFetchSQL("従業員コード>" + RDBObject.Escape(Data.S_従業員コード),
+            GetRelativeFetchSQL("従業員コード>?",
             "従業員コード");
 
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Data.S_従業員コード);
         }
 
         /** テーブルの最終行を取得し、このオブジェクトにセットします
@@ -239,10 +238,10 @@ namespace Hanbai
 
             Sql =
 
-        GetRelativeFetchSQL("従業員コード<" + RDBObject.Escape(Data.S_従業員コード),
+        GetRelativeFetchSQL("従業員コード<?",
             "従業員コード DESC");
 
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Data.S_従業員コード);
         }
 
         /** このオブジェクトが保持している情報から、このオブジェクトが保持する行を
@@ -252,8 +251,14 @@ namespace Hanbai
         override public String GetDeleteSQL()
         {
             String SQL;
-            SQL = "DELETE FROM 従業員マスタ WHERE 従業員コード=" + RDBObject.Escape(Data.S_従業員コード);
+            SQL = "DELETE FROM 従業員マスタ WHERE 従業員コード=?";
             return SQL;
+        }
+
+        /** GetDeleteSQLの?に順に渡す値を返します。 */
+        protected override object[] GetDeleteValues()
+        {
+            return new object[] { Data.S_従業員コード };
         }
 
         /**
@@ -263,8 +268,14 @@ namespace Hanbai
         override public String GetUpdateSQL()
         {
             String SQL;
-            SQL = "UPDATE 従業員マスタ SET 従業員コード=" + RDBObject.Escape(Data.S_従業員コード) + ",従業員氏名='" + RDBObject.Escape(Data.S_従業員氏名) + "',従業員氏名カナ='" + RDBObject.Escape(Data.S_従業員氏名カナ) + "' WHERE 従業員コード=" + RDBObject.Escape(Data.S_従業員コード);
+            SQL = "UPDATE 従業員マスタ SET 従業員コード=?,従業員氏名=?,従業員氏名カナ=? WHERE 従業員コード=?";
             return SQL;
+        }
+
+        /** GetUpdateSQLの?に順に渡す値を返します。 */
+        protected override object[] GetUpdateValues()
+        {
+            return new object[] { Data.S_従業員コード, Data.S_従業員氏名, Data.S_従業員氏名カナ, Data.S_従業員コード };
         }
 
         /** インスタンス変数の値が、データベースに存在しないならば
@@ -273,8 +284,14 @@ namespace Hanbai
         override public String GetInsertSQL()
         {
             String SQL;
-            SQL = "INSERT INTO 従業員マスタ (従業員コード,従業員氏名,従業員氏名カナ) VALUES(" + RDBObject.Escape(Data.S_従業員コード) + ",'" + RDBObject.Escape(Data.S_従業員氏名) + "','" + RDBObject.Escape(Data.S_従業員氏名カナ) + "')";
+            SQL = "INSERT INTO 従業員マスタ (従業員コード,従業員氏名,従業員氏名カナ) VALUES(?,?,?)";
             return SQL;
+        }
+
+        /** GetInsertSQLの?に順に渡す値を返します。 */
+        protected override object[] GetInsertValues()
+        {
+            return new object[] { Data.S_従業員コード, Data.S_従業員氏名, Data.S_従業員氏名カナ };
         }
 
         /** definedPrimaryKeyの値を、現在の値より正しく更新します。 */
@@ -297,8 +314,8 @@ namespace Hanbai
             Data.S_従業員コード = (WrpInteger)PrimaryKey.GetItem(0);
             Data.Save_従業員コード = Data.S_従業員コード;
             String Sql = 従業員マスタ.SelectSQLBase +
-                         " WHERE 従業員コード=" + RDBObject.Escape(Data.Save_従業員コード);
-            return FetchSingle(Sql);
+                         " WHERE 従業員コード=?";
+            return FetchSingle(Sql, Data.Save_従業員コード);
         }
         /**
          * カレントデータのオブジェクトを作成します。

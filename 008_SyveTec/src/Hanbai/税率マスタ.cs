@@ -135,14 +135,13 @@ namespace Hanbai
          */
         public bool FetchQuick(WrpInteger Pk_税率コード)
         {
-            // The code is an integer, so it is written without quotes; a null code becomes NULL and
-            // matches no row.
+            // The code goes in as a parameter; a null code becomes NULL and matches no row.
             String Sql = 税率マスタ.SelectSQLBase +
-                         " WHERE 税率コード=" + RDBObject.Escape(Pk_税率コード);
+                         " WHERE 税率コード=?";
 
 
             Data.Save_税率コード = Data.S_税率コード;
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Pk_税率コード);
         }
 
 
@@ -212,10 +211,10 @@ namespace Hanbai
 
             Sql =
 
-            GetRelativeFetchSQL("税率コード>" + RDBObject.Escape(Data.S_税率コード),
+            GetRelativeFetchSQL("税率コード>?",
             "税率コード");
 
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Data.S_税率コード);
         }
 
         /** テーブルの最終行を取得し、このオブジェクトにセットします
@@ -239,10 +238,10 @@ namespace Hanbai
 
             Sql =
 
-        GetRelativeFetchSQL("税率コード<" + RDBObject.Escape(Data.S_税率コード),
+        GetRelativeFetchSQL("税率コード<?",
             "税率コード DESC");
 
-            return FetchSingle(Sql);
+            return FetchSingle(Sql, Data.S_税率コード);
         }
 
         /** このオブジェクトが保持している情報から、このオブジェクトが保持する行を
@@ -252,8 +251,14 @@ namespace Hanbai
         override public String GetDeleteSQL()
         {
             String SQL;
-            SQL = "DELETE FROM 税率マスタ WHERE 税率コード=" + RDBObject.Escape(Data.S_税率コード);
+            SQL = "DELETE FROM 税率マスタ WHERE 税率コード=?";
             return SQL;
+        }
+
+        /** GetDeleteSQLの?に順に渡す値を返します。 */
+        protected override object[] GetDeleteValues()
+        {
+            return new object[] { Data.S_税率コード };
         }
 
         /**
@@ -263,8 +268,14 @@ namespace Hanbai
         override public String GetUpdateSQL()
         {
             String SQL;
-            SQL = "UPDATE 税率マスタ SET 税率コード=" + RDBObject.Escape(Data.S_税率コード) + ",税率名称='" + RDBObject.Escape(Data.S_税率名称) + "',税率=" + RDBObject.Escape(Data.S_税率) + " WHERE 税率コード=" + RDBObject.Escape(Data.S_税率コード);
+            SQL = "UPDATE 税率マスタ SET 税率コード=?,税率名称=?,税率=? WHERE 税率コード=?";
             return SQL;
+        }
+
+        /** GetUpdateSQLの?に順に渡す値を返します。 */
+        protected override object[] GetUpdateValues()
+        {
+            return new object[] { Data.S_税率コード, Data.S_税率名称, Data.S_税率, Data.S_税率コード };
         }
 
         /** インスタンス変数の値が、データベースに存在しないならば
@@ -273,8 +284,14 @@ namespace Hanbai
         override public String GetInsertSQL()
         {
             String SQL;
-            SQL = "INSERT INTO 税率マスタ (税率コード,税率名称,税率) VALUES(" + RDBObject.Escape(Data.S_税率コード) + ",'" + RDBObject.Escape(Data.S_税率名称) + "'," + RDBObject.Escape(Data.S_税率) + ")";
+            SQL = "INSERT INTO 税率マスタ (税率コード,税率名称,税率) VALUES(?,?,?)";
             return SQL;
+        }
+
+        /** GetInsertSQLの?に順に渡す値を返します。 */
+        protected override object[] GetInsertValues()
+        {
+            return new object[] { Data.S_税率コード, Data.S_税率名称, Data.S_税率 };
         }
 
         /** definedPrimaryKeyの値を、現在の値より正しく更新します。 */
@@ -297,8 +314,8 @@ namespace Hanbai
             Data.S_税率コード = (WrpInteger)PrimaryKey.GetItem(0);
             Data.Save_税率コード = Data.S_税率コード;
             String Sql = 税率マスタ.SelectSQLBase +
-                         " WHERE 税率コード=" + RDBObject.Escape(Data.Save_税率コード);
-            return FetchSingle(Sql);
+                         " WHERE 税率コード=?";
+            return FetchSingle(Sql, Data.Save_税率コード);
         }
         /**
          * カレントデータのオブジェクトを作成します。

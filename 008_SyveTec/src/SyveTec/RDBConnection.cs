@@ -2,6 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Text;
 using System.Configuration;
+using AppliTech.WorkFrame;
 
 namespace SyveTec
 {
@@ -92,15 +93,17 @@ public class RDBConnection
 
 	// Execute query string
 
-	public RDBRowSet ExecuteQuery(string sql){
+	public RDBRowSet ExecuteQuery(string sql, params object[] values){
 	  OleDbCommand cmd = new OleDbCommand(sql,_Connection);
+	  foreach (object val in values) cmd.Parameters.AddWithValue("?", ToParameterValue(val));
 	  return new RDBRowSet(cmd.ExecuteReader());
 	}
 
 	// Execute update string
 
-	public int ExecuteUpdate(string sql){
+	public int ExecuteUpdate(string sql, params object[] values){
 	  OleDbCommand cmd = new OleDbCommand(sql,_Connection);
+	  foreach (object val in values) cmd.Parameters.AddWithValue("?", ToParameterValue(val));
       if (_Transaction != null)
 		cmd.Transaction = _Transaction;
 	  else
@@ -137,6 +140,14 @@ public class RDBConnection
 	}
 	public static string GetSQLType(){
 	  return __SQLType;
+	}
+	// SQLの?に渡す値(WrpInteger/WrpDecimal/WrpDateは中の値、nullはDBNull)
+	private static object ToParameterValue(object val){
+	  if (val == null) return DBNull.Value;
+	  if (val is WrpInteger) return ((WrpInteger)val).IntegerV;
+	  if (val is WrpDecimal) return ((WrpDecimal)val).DecimalV;
+	  if (val is WrpDate) return ((WrpDate)val).DateV;
+	  return val;
 	}
 	// Get read value of iniFile set with key
 	private static string GetSetting(string key){

@@ -16,6 +16,15 @@ namespace SyveTec
         /// <param name="Index">配列のインデックス</param>
         public abstract String GetInsertSQL(int Index);
 
+        /// <summary>
+        /// insert_SQLの?に順に渡す値を返します(既定は値なし)
+        /// </summary>
+        /// <param name="Index">配列のインデックス</param>
+        protected virtual object[] GetInsertValues(int Index)
+        {
+            return new object[0];
+        }
+
 
         public RDBMultiObject(DataApp ConnProvider) : base(ConnProvider)
         {
@@ -33,7 +42,7 @@ namespace SyveTec
             for(int tayoka=0;tayoka<GetSize();tayoka++)
             {
                 String sql = GetInsertSQL(tayoka);
-                int Cnt = connection.ExecuteUpdate(sql);
+                int Cnt = connection.ExecuteUpdate(sql, GetInsertValues(tayoka));
 
                 // A statement that affects no row is treated as a failed insert and stops the loop
                 // at that index.

@@ -44,8 +44,8 @@ public abstract class RDBObject
 
 	public bool IsReadFromDB(){return readFromDB;}
 
-	protected bool FetchSingle(string SQL){
-	  RDBRowSet rs = connection.ExecuteQuery(SQL);
+	protected bool FetchSingle(string SQL, params object[] values){
+	  RDBRowSet rs = connection.ExecuteQuery(SQL, values);
 	  if (rs == null)
 		return false;
 	  readFromDB = true;
@@ -58,6 +58,13 @@ public abstract class RDBObject
 	public abstract string GetUpdateSQL();
 
 	public abstract string GetInsertSQL();
+
+	// 各SQLの?に順に渡す値(既定は値なし)
+	protected virtual object[] GetDeleteValues(){return new object[0];}
+
+	protected virtual object[] GetUpdateValues(){return new object[0];}
+
+	protected virtual object[] GetInsertValues(){return new object[0];}
 	
 	protected static string Escape(string str){
 	  int len = str.Length;
@@ -108,7 +115,7 @@ public abstract class RDBObject
 
 	public void Delete(){
 	  string SQL = GetDeleteSQL();
-	  int ret = connection.ExecuteUpdate(SQL);
+	  int ret = connection.ExecuteUpdate(SQL, GetDeleteValues());
 	  if (ret == 0){
 		throw new System.Data.DataException("RDBMSにより削除処理が行われませんでした。");
 	  }
@@ -116,7 +123,7 @@ public abstract class RDBObject
 
 	public void Update(){
 	  string SQL = GetUpdateSQL();
-	  int ret = connection.ExecuteUpdate(SQL);
+	  int ret = connection.ExecuteUpdate(SQL, GetUpdateValues());
 	  if (ret == 0){
 		throw new System.Data.DataException("RDBMSにより更新処理が行われませんでした。");
 	  }
@@ -124,7 +131,7 @@ public abstract class RDBObject
 
 	public virtual void Insert(){
 	  string SQL = GetInsertSQL();
-	  int ret = connection.ExecuteUpdate(SQL);
+	  int ret = connection.ExecuteUpdate(SQL, GetInsertValues());
 	  if (ret == 0){
 		throw new System.Data.DataException("RDBMSにより挿入処理が行われませんでした。");
 	  }

@@ -11,9 +11,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using AppliTech.WorkFrame;
-using AppliTech.WorkFrame.DataAccess;
 using SyveTec;
-using AppliTech.WorkFrame8Sample;
 
 namespace ShoMasterMntApp
 {

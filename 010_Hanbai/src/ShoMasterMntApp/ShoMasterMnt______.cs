@@ -1,4 +1,4 @@
-using AppliTech.WinForm;
+using SyveTec;
 using AppliTech.WorkFrame;
 using Hanbai;
 using Hanbai.Item;

@@ -1,4 +1,3 @@
-using AppliTech.WorkFrame8Sample;
 
 namespace Hanbai.Item
 {

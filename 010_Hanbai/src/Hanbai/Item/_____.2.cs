@@ -1,5 +1,4 @@
 using SyveTec;
-using AppliTech.WinForm;
 using AppliTech.WorkFrame;
 using System.Windows.Forms;
 
