@@ -8,7 +8,7 @@ namespace ServerMain
 {
     public class CentralMain
     {
-        private static int ActiveMax = 99;                  // 識別番号の現在の最大値
+        private static int ActiveMax = 0;                   // 識別番号の現在の最大値
         private const string CHANNELS_URI = "REMOTING";     // チャネルのURI
 
         public static void Main()

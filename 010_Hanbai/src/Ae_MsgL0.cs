@@ -98,6 +98,23 @@ internal class Ae_MsgL0
 		fB = pm_fB;
 	}
 
+	// セントラル(サーバ)の URL とリモーティングオブジェクトのアセンブリ名 (ツーピース)
+	internal static string ServerURL;
+	internal static string CommunicatorAssemblyName;
+
+	// フォームの初期化処理：セントラルの接続先を FormBase に渡す
+	internal virtual void AE_StartUp(AppliTech.WorkFrame.FormBase fB)
+	{
+		fB.ServerURL = ServerURL;
+		fB.CommunicatorAssemblyName = CommunicatorAssemblyName;
+	}
+
+	// ローカル・セントラル間で受け渡すバイト列の変換 (ここでは変換しない)
+	internal virtual byte[] AE_DoUpDownBytes(AppliTech.WorkFrame.FormBase fB, byte[] pm_Bytes)
+	{
+		return pm_Bytes;
+	}
+
 	// 非マルチウィンドウでアプリケーションのすべてのウィンドウを閉じて終了　<end>
 	internal virtual void AE_Exit(AppliTech.WorkFrame.FormBase fB)
 	{

@@ -27,6 +27,8 @@ namespace AppliTech.WorkFrame
 		public bool ExplicitExec;
 		public int CloseCode;
 		internal CommonBase common;
+		// Set on a central form base: what it would show goes back to the local side instead.
+		internal List<string[]> CentralEvents;
 
 		public CommonBase getCommon() { return common; }
 
@@ -47,6 +49,7 @@ namespace AppliTech.WorkFrame
 
 		public void StatusOut(string message, Color color)
 		{
+			if (CentralEvents != null) { CentralEvents.Add(new string[] { "status", message, color.ToArgb().ToString() }); return; }
 			if (StatusBar == null) return;
 			StatusBar.ForeColor = color;
 			StatusBar.Text = message;
@@ -74,11 +77,13 @@ namespace AppliTech.WorkFrame
 	{
 		public DialogResult MessageBoxShow(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
 		{
+			if (CentralEvents != null) { CentralEvents.Add(new string[] { "box", text }); return DialogResult.OK; }
 			return MessageBox.Show(owner, text, caption, buttons, icon);
 		}
 
 		public DialogResult MessageBoxShow(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
 		{
+			if (CentralEvents != null) { CentralEvents.Add(new string[] { "box", text }); return DialogResult.OK; }
 			return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
 		}
 
@@ -111,13 +116,27 @@ namespace AppliTech.WorkFrame
 
 		public abstract void MakeItemsCoherent();
 
+		// Under Mono another program "mono X.exe" is named after the runtime (mono-sgen), so such a process
+		// is found by the X.exe on its command line.
 		public Process[] GetProcesses(string exeBaseName)
 		{
-			return Process.GetProcessesByName(exeBaseName);
+			List<Process> found = new List<Process>(Process.GetProcessesByName(exeBaseName));
+			foreach (Process p in Process.GetProcesses())
+			{
+				try
+				{
+					if (found.Exists(f => f.Id == p.Id) || !p.ProcessName.StartsWith("mono")) continue;
+					string exe = Array.Find(File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0'), a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
+					if (exe != null && string.Equals(Path.GetFileNameWithoutExtension(exe), exeBaseName, StringComparison.OrdinalIgnoreCase)) found.Add(p);
+				}
+				catch (Exception) { }
+			}
+			return found.ToArray();
 		}
 
 		public void EmergencyExit()
 		{
+			if (CentralEvents != null) { CentralEvents.Add(new string[] { "exit" }); throw new FormBase.CentralExit(); }
 			Environment.Exit(1);
 		}
 	}
@@ -166,6 +185,8 @@ namespace AppliTech.WorkFrame
 		List<Button> Buttons = new List<Button>();
 		bool Busy, Dirty, RecordShown;
 		object[] RowSnapshot;
+		// Mono raises Enter again on a control whose Validating was cancelled; that Enter keeps the check's message.
+		ItemBase Refused;
 
 		private FormBase(bool root) { }
 
@@ -212,7 +233,7 @@ namespace AppliTech.WorkFrame
 		protected void ni(Exception ex)
 		{
 			Console.Error.WriteLine(ex);
-			MessageBox.Show(myForm, ex.ToString(), MyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBoxShow(myForm, ex.ToString(), MyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		protected void k1(int code, Exception ex) { k2(code, ex, ex.Message); ni(ex); }
 		protected void nn() { EmergencyExit(); }
@@ -229,7 +250,11 @@ namespace AppliTech.WorkFrame
 			Items[slot] = new ItemBase(from.Def, slot, from.DefPos, (slot - from.Slot) / BodyV);
 		}
 
-		protected ItemBase nb(int slot) { return Items[slot]; }
+		protected ItemBase nb(int slot)
+		{
+			while (Items.Count <= slot) Items.Add(null);
+			return Items[slot];
+		}
 
 		// ---- Values ----
 		public void setValue(IntegerHdTl h, WrpInteger v) { SetSlot(h.Slot, v); }
@@ -315,14 +340,18 @@ namespace AppliTech.WorkFrame
 		// ---- Controls ----
 		public override Control ControlLoad(Form form, Control control, int row)
 		{
+			// A body row is one line of the font high; the rows overlap by their one-pixel border.
+			if (control is TextBoxBase) ((TextBoxBase)control).AutoSize = false;
+			control.Height = control.Font.Height + 4;
 			if (row == 0) return control;
 			Control copy = (Control)Activator.CreateInstance(control.GetType());
 			copy.Font = control.Font;
+			if (copy is TextBoxBase) ((TextBoxBase)copy).AutoSize = false;
 			copy.Size = control.Size;
 			copy.BackColor = control.BackColor;
 			copy.ForeColor = control.ForeColor;
 			copy.Name = control.Name.Replace("_0", "_" + row);
-			copy.Location = new Point(control.Left, control.Top + control.Height * row);
+			copy.Location = new Point(control.Left, control.Top + (control.Height - 1) * row);
 			copy.TabStop = control.TabStop;
 			TextBox tb = control as TextBox;
 			if (tb != null)
@@ -358,7 +387,7 @@ namespace AppliTech.WorkFrame
 			item.Control = control;
 			ItemOfControl[control] = item;
 			control.Enter += delegate { EnterItem(item); };
-			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item, true); };
+			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item, true); if (e.Cancel) Refused = item; };
 			control.KeyPress += delegate (object s, KeyPressEventArgs e)
 			{
 				if (!char.IsControl(e.KeyChar) && !ka(e.KeyChar, item.KeyClass)) { e.Handled = true; k6(); }
@@ -477,6 +506,9 @@ namespace AppliTech.WorkFrame
 		void EnterItem(ItemBase item)
 		{
 			if (!Operable || Busy) return;
+			ItemBase refused = Refused;
+			Refused = null;
+			if (item == refused) return;
 			if (IsBody(item) && item.Row > LastDe)
 			{
 				ItemBase first = FirstOpen(LastDe);
@@ -490,6 +522,7 @@ namespace AppliTech.WorkFrame
 				SetPosition(item);
 				if (IsBody(item)) RowSnapshot = RowValues(item.Row);
 				item.EntryVal = item.cuVal;
+				item.Checked = false;
 				if (item.Enterable(Mode) && Flag(bp, Qx, 'i')) ik(0, 0);
 				StatusOut(ix(), PromptStatus);
 				item.Control.BackColor = BrightON;
@@ -520,17 +553,24 @@ namespace AppliTech.WorkFrame
 			try
 			{
 				object v = item.Convert(item.Parse(item.Control.Text));
+				// already checked since it was entered, and not changed since
+				if (item.Checked && item.Display(v) == item.Display(item.cuVal)) return true;
+				// nothing entered on a body row yet: the row is not checked
+				if (IsBody(item) && item.Display(v).Length == 0 && RowEmpty(item.Row)) return true;
 				SetPosition(item);
+				string before = item.Display(item.cuVal);
 				int code = CheckValue(item, v);
 				if (code != 0)
 				{
 					item.Control.BackColor = CheckError;
 					return false;
 				}
-				if (!object.ReferenceEquals(item.cuVal, item.EntryVal)) v = item.cuVal;
+				// a check may set the value itself (a numbered key)
+				if (item.Display(item.cuVal) != before) v = item.cuVal;
 				bool changed = item.Display(v) != item.Display(item.EntryVal);
 				item.cuVal = v;
 				item.EntryVal = v;
+				item.Checked = true;
 				if (changed)
 				{
 					Dirty = true;
@@ -539,7 +579,7 @@ namespace AppliTech.WorkFrame
 				}
 				RefreshControls();
 				StatusOut(string.Empty, PromptStatus);
-				if (Mode == 2 && item.Slot == 0 && !item.IsEmpty) ShowRecord(gh());
+				if (Mode == 2 && item.Slot == 0 && !item.IsEmpty) { ShowRecord(gh()); RefreshControls(); }
 				return true;
 			}
 			catch (Exception ex) { ni(ex); return false; }
@@ -548,8 +588,6 @@ namespace AppliTech.WorkFrame
 
 		int CheckValue(ItemBase item, object v)
 		{
-			object before = item.cuVal;
-			item.EntryVal = before;
 			sy = v;
 			int code = il();
 			CheckCode = code;
@@ -571,6 +609,16 @@ namespace AppliTech.WorkFrame
 		}
 
 		public override void MakeItemsCoherent() { CommitCurrent(); }
+
+		bool RowEmpty(int row)
+		{
+			for (int c = 0; c < BodyV; c++)
+			{
+				ItemBase i = Items[BodyPx + c + BodyV * row];
+				if (i.Enterable(Mode) && !i.IsEmpty) return false;
+			}
+			return true;
+		}
 
 		object[] RowValues(int row)
 		{
@@ -596,11 +644,14 @@ namespace AppliTech.WorkFrame
 		protected bool tk(bool forward)
 		{
 			if (!Operable) return false;
+			ItemBase cur = OrderedControls().Find(i => i.Control.ContainsFocus);
+			// The current item is checked first, so the next field follows what its check and derivations opened.
+			if (cur != null && !LeaveItem(cur, true)) return true;
 			List<ItemBase> list = OrderedControls().FindAll(i => i.Enterable(Mode) && (!IsBody(i) || i.Row <= LastDe));
 			if (list.Count == 0) return true;
-			int at = list.FindIndex(i => i.Control.ContainsFocus);
+			int at = list.IndexOf(cur);
 			int next = at < 0 ? 0 : (at + (forward ? 1 : list.Count - 1)) % list.Count;
-			list[next].Control.Focus();
+			if (next != at) list[next].Control.Focus();
 			return true;
 		}
 
@@ -618,6 +669,7 @@ namespace AppliTech.WorkFrame
 			if (myTimer != null) myTimer.Enabled = false;
 			try
 			{
+				if (CentralMissing) { nn(); return; }
 				b1();
 				h5();
 				i9();
@@ -761,6 +813,10 @@ namespace AppliTech.WorkFrame
 			Mode = mode;
 			RecordShown = false;
 			Dirty = false;
+			// An item no mode lets the user enter (a label) takes its initial value ('i' flag) here.
+			foreach (ItemBase item in Items)
+				if (item != null && !IsBody(item) && Flag(bp, item.DefPos, 'i') && !item.Enterable(1) && !item.Enterable(2) && !item.Enterable(3) && !item.Enterable(4)) { SetPosition(item); ik(0, 0); }
+			Px = Qx = PxDe = De2 = 0;
 			if (mode == 1) gg(); else if (mode == 2) gu();
 			RefreshControls();
 			StatusOut(string.Empty, PromptStatus);
@@ -790,7 +846,6 @@ namespace AppliTech.WorkFrame
 			{
 				if (item == null || !item.Enterable(Mode) || (IsBody(item) && item.Row >= LastDe)) continue;
 				SetPosition(item);
-				item.EntryVal = item.cuVal;
 				if (CheckValue(item, item.cuVal) != 0)
 				{
 					ErrorC = 1;
@@ -809,17 +864,7 @@ namespace AppliTech.WorkFrame
 		// Trailing body rows with nothing entered are not used.
 		void TrimRows()
 		{
-			while (LastDe > 0)
-			{
-				bool empty = true;
-				for (int c = 0; c < BodyV; c++)
-				{
-					ItemBase i = Items[BodyPx + c + BodyV * (LastDe - 1)];
-					if (i.Enterable(Mode) && !i.IsEmpty) empty = false;
-				}
-				if (!empty) break;
-				LastDe--;
-			}
+			while (LastDe > 0 && RowEmpty(LastDe - 1)) LastDe--;
 		}
 
 		int DeleteRow()
@@ -861,6 +906,8 @@ namespace AppliTech.WorkFrame
 			SListPx = -1;
 			if (!item.Enterable(Mode) || item.Control == null) return 0;
 			object v = ij();
+			// Mono leaves the form disabled when a modal list window ends by hiding itself.
+			if (myForm != null) myForm.Enabled = true;
 			if (v == null) return 0;
 			item.Control.Text = item.Display(item.Convert(v));
 			Busy = false;
@@ -928,7 +975,11 @@ namespace AppliTech.WorkFrame
 		protected virtual object ij() { return null; }
 		protected virtual void ke() { Dispose(true); Application.Exit(); }
 		protected virtual bool ka(char pm_Char, short pm_KeyInOkClass) { return true; }
-		protected virtual MsgBoxResult kg(IWin32Window pm_owner, string pm_Message, MsgBoxStyle pm_MsgStyle, string pm_MsgTitle) { return Interaction.MsgBox(pm_Message, pm_MsgStyle, pm_MsgTitle); }
+		protected virtual MsgBoxResult kg(IWin32Window pm_owner, string pm_Message, MsgBoxStyle pm_MsgStyle, string pm_MsgTitle)
+		{
+			if (CentralEvents != null) { CentralEvents.Add(new string[] { "box", pm_Message }); return MsgBoxResult.Ok; }
+			return Interaction.MsgBox(pm_Message, pm_MsgStyle, pm_MsgTitle);
+		}
 		protected virtual bool kc(string pm_MsgCode) { return false; }
 
 		// Runs h2 (the application's Central request), on the central form base in a two-piece program.

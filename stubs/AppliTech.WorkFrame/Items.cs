@@ -29,6 +29,7 @@ namespace AppliTech.WorkFrame
 		internal int Row;
 		internal Control Control;
 		internal object EntryVal;
+		internal bool Checked;
 
 		internal ItemBase(string def, int slot, int defPos, int row)
 		{

@@ -22,7 +22,11 @@ namespace SyveTec
 			return (FB.Mode == FormBase.MODE_ADD) ? AppendingHelpMessage : SelectingHelpMessage;
 		}
 
-		protected abstract AbstractSListBox2 GetSlistWindow(FormBase FB);
+		// 候補一覧ウィンドウを作成します。候補一覧を持つ主キー項目がオーバーライドします。
+		protected virtual AbstractSListBox2 GetSlistWindow(FormBase FB)
+		{
+			return null;
+		}
 
 		public AbstractSListBox2 SlistObject(FormBase FB, Control Target)
 		{

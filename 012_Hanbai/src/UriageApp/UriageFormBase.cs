@@ -1,5 +1,4 @@
 using AppliTech.WorkFrame;
-using UriageSample;
 using Hanbai;
 using Hanbai.Item;
 using System;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using AppliTech.WorkFrame;
 
-using AppliTech.WorkFrame.D2_Tej0;
 
 namespace Hanbai
 {

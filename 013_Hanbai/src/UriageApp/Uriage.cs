@@ -126,6 +126,19 @@ namespace UriageApp
                     FB.SetCLs( i, 1 );
             return true;
         }
+        /// <summary>
+        /// ローカル側では使われません。データベースとの受け渡しはセントラル側の Uriage が行います。
+        /// </summary>
+        protected override int TransferFromDB(FormBase fB)
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override void TransferToDB(FormBase fB)
+        {
+            throw new NotSupportedException();
+        }
+
         public bool ErrorMsg(FormBase FB, int Cd_Error)
         {
             // Only NEBIKI_MUST_MINUS is handled here; it shows an empty status text in red.
