@@ -342,7 +342,7 @@ namespace AppliTech.WorkFrame
 		{
 			// A body row is one line of the font high; the rows overlap by their one-pixel border.
 			if (control is TextBoxBase) ((TextBoxBase)control).AutoSize = false;
-			control.Height = control.Font.Height + 4;
+			control.Height = control.Font.Height + 3;
 			if (row == 0) return control;
 			Control copy = (Control)Activator.CreateInstance(control.GetType());
 			copy.Font = control.Font;
@@ -370,7 +370,6 @@ namespace AppliTech.WorkFrame
 				((Label)copy).BorderStyle = lb.BorderStyle;
 			}
 			control.Parent.Controls.Add(copy);
-			copy.BringToFront();
 			return copy;
 		}
 
