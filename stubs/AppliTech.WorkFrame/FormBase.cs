@@ -604,6 +604,8 @@ namespace AppliTech.WorkFrame
 			if (Px >= Items.Count || Items[Px] == null) return true;
 			ItemBase item = Items[Px];
 			if (item.Control == null || !item.Control.ContainsFocus) return true;
+			// a field left untouched is checked by Execute, not by every command
+			if (item.Display(item.Convert(item.Parse(item.Control.Text))) == item.Display(item.cuVal)) return true;
 			return LeaveItem(item, false);
 		}
 
