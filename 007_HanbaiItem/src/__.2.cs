@@ -56,7 +56,7 @@ namespace Hanbai.Item
 
 
 
-    public class 支払月区分 : SyveTec.InteractiveItem
+    public partial class 支払月区分 : SyveTec.InteractiveItem
     {
         public const int 当月 = 1;
         public const int 翌月 = 2;

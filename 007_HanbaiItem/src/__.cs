@@ -8,7 +8,7 @@ namespace Hanbai.Item
     /// <summary>
     /// 締日クラス
     /// </summary>
-    public class 締日 : SyveTec.Hinichi
+    public partial class 締日 : SyveTec.Hinichi
     {
 
         public bool Open (FormBase FB)

@@ -8,7 +8,7 @@ namespace Hanbai.Item
     /// <summary>
     /// 支払日クラス
     /// </summary>
-	public class 支払日:SyveTec.Hinichi
+	public partial class 支払日:SyveTec.Hinichi
 	{
         #region Openメソッド
         /**********************************************/

@@ -463,6 +463,7 @@ namespace AppMenuApp
 			var ScrWorkSize = System.Windows.Forms.Screen.FromControl(this).WorkingArea.Size;
 			// Puts the window at the bottom left of the working area; for example a working height
 			// of 1040 and a form height of 390 give a top edge of 650.
+			StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			DesktopLocation = new System.Drawing.Point(0, ScrWorkSize.Height - this.Height);
 
 			CM_Uriage.MouseEnter += OnMouseEnterToButton;

@@ -115,7 +115,9 @@ namespace AppliTech.WorkFrame
 			LastDe = (int)r[1];
 			object[] values = (object[])r[2];
 			string[] modes = (string[])r[5];
-			for (int s = 0; s < values.Length; s++) if (Items[s] != null) { Items[s].cuVal = values[s]; Items[s].Io = modes[s]; ShowItem(Items[s]); }
+			// A control is shown anew only where the central side changed the value: the text of a field being
+			// checked (not stored yet) stays as typed when the check refuses it.
+			for (int s = 0; s < values.Length; s++) if (Items[s] != null) { bool changed = Items[s].Display(Items[s].cuVal) != Items[s].Display(values[s]); Items[s].cuVal = values[s]; Items[s].Io = modes[s]; if (changed) ShowItem(Items[s]); }
 			foreach (string[] ev in (List<string[]>)r[3])
 			{
 				if (ev[0] == "status") StatusOut(ev[1], System.Drawing.Color.FromArgb(int.Parse(ev[2])));

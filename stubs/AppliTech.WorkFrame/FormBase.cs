@@ -203,6 +203,9 @@ namespace AppliTech.WorkFrame
 		protected FormBase(FormBase parentFB, Form form, IContainer container, Control modeBar, Control statusBar, VScrollBar scrl, VScrollBar eScrl) : this()
 		{
 			this.parentFB = parentFB;
+			// A new main form base (the next main form of one process, e.g. in the tests) is disposed again when
+			// its form is: its central session ends then.
+			if (parentFB == null) Root.Disposed = false;
 			myForm = form;
 			ModeBar = modeBar;
 			StatusBar = statusBar;
@@ -385,6 +388,8 @@ namespace AppliTech.WorkFrame
 			ItemBase item = Items[shown[controlNo]];
 			item.Control = control;
 			ItemOfControl[control] = item;
+			// a field shows its value on one line, however wide the font
+			if (control is TextBox) ((TextBox)control).WordWrap = false;
 			control.Enter += delegate { EnterItem(item); };
 			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item, true); if (e.Cancel) Refused = item; };
 			control.KeyPress += delegate (object s, KeyPressEventArgs e)
@@ -402,11 +407,15 @@ namespace AppliTech.WorkFrame
 		{
 			Buttons.Add(button);
 			button.CausesValidation = false;
+			// Mono validates a focus move by the container it moves into: a button panel must not check the field either
+			if (button.Parent != null && !(button.Parent is Form)) button.Parent.CausesValidation = false;
 			button.Click += delegate
 			{
 				if (!Operable || Busy) return;
 				string name = button.Name.ToUpper();
-				if (!CommitCurrent() && name != "CM_ENDCM") { SetCursor(0); return; }
+				// the candidate list and the help serve the field being entered: it is not checked before them;
+				// back in a refused field (after a mouse click) its error message stays
+				if (name != "CM_SLIST" && name != "CM_HELP" && !CommitCurrent() && name != "CM_ENDCM") { Busy = true; SetCursor(0); Busy = false; return; }
 				km(name);
 			};
 		}
@@ -603,7 +612,8 @@ namespace AppliTech.WorkFrame
 		{
 			if (Px >= Items.Count || Items[Px] == null) return true;
 			ItemBase item = Items[Px];
-			if (item.Control == null || !item.Control.ContainsFocus) return true;
+			// a mouse click puts the focus on the button first: the field it came from is still the current one
+			if (item.Control == null || !(item.Control.ContainsFocus || Buttons.Exists(b => b.Focused))) return true;
 			// a field left untouched is checked by Execute, not by every command
 			if (item.Display(item.Convert(item.Parse(item.Control.Text))) == item.Display(item.cuVal)) return true;
 			return LeaveItem(item, false);

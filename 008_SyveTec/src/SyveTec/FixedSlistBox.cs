@@ -21,6 +21,8 @@ namespace SyveTec
 
 		public FixedSlistBox(FormBase FB, string Title, int Width, int Rows) : base(FB, PrepareSize(Title, Width, Rows))
 		{
+			// デザイナの見本の行を消し、AddItem の候補だけにします。
+			DataBox.Items.Clear();
 		}
 
 		protected override Size GetSize()

@@ -60,6 +60,11 @@ namespace TanMasterMntApp
 		/// </summary>
 		public const int TAN_CODE_IS_ZERO = 20010;
 		
+		public interface Common
+		{
+			Hanbai.従業員マスタ 従業員マスタ { get; set; }
+		}
+		
 		public bool TanMasterMnt_従業員コード_Response(FormBase FB, int Cd_Error)
 		{
 			switch (Cd_Error)
@@ -67,10 +72,10 @@ namespace TanMasterMntApp
 				case TAN_CODE_IS_ZERO: 
 					DisplayMessage(FB, "従業員コードにゼロは使用できません。");
 					// After its own message it still passes the code on to the base handling; any
-					// other code returns true.
+					// other code (the key checks' errors) goes to the base handling alone.
 					return base.Response(FB, Cd_Error);
 			}
-			return true;
+			return base.Response(FB, Cd_Error);
 		}
 		
 		
@@ -111,6 +116,26 @@ namespace TanMasterMntApp
 			// The selected value is read as an integer; 4 matches the 4-character width of the
 			// code field.
 			return _SlistObj.GetSelectedAsInteger(4);
+		}
+		
+		/// <summary>
+		/// Main-key check (run on the central side, it reads the staff master): an empty code passes,
+		/// zero is refused, then the code must be new in add mode and must exist in select mode.
+		/// </summary>
+		public int TanMasterMnt_従業員コード_Check(FormBase FB, WrpInteger 従業員コード)
+		{
+			Common c = (Common)FB.getCommon();
+			
+			if (従業員コード == null)
+			{
+				// ナビゲートボタンが押下された場合は、ここで抜ける
+				return CheckOK;
+			}
+			if (従業員コード.IntegerV == 0)
+			{
+				return TAN_CODE_IS_ZERO;
+			}
+			return CheckExist(FB, c.従業員マスタ.FetchQuick(従業員コード));
 		}
 		
 		/// <summary>

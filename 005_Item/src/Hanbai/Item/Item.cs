@@ -2,10 +2,6 @@ using System.Data.Common;
 
 using SyveTec;
 using AppliTech.WorkFrame;
-using AppliTech.Framework.Test;
-using AppliTech.Framework.Log;
-using AppliTech.Framework.DBAccess;
-using AppliTech.WorkFrame.PopUp;
 
 namespace Hanbai.Item
 {
@@ -162,7 +158,7 @@ namespace Hanbai.Item
     // 従業員氏名
     // 担当者マスタから、現在表示している担当者コードで担当者名称を検索して返します。
 
-    public class 従業員氏名 : InteractiveItem
+    public partial class 従業員氏名 : InteractiveItem
     {
         public string Derived
         (

@@ -7,7 +7,7 @@ namespace Hanbai.Item
 	/// <summary>
 	/// 締日項目。
 	/// </summary>
-	public class 締日 : Hinichi
+	public partial class 締日 : Hinichi
 	{
 		/// <summary>
 		/// 得意先マスタから締日を取得する。

@@ -8,7 +8,7 @@ namespace Hanbai.Item
 	/// 支払日項目
 	/// <para>得意先マスタから取得する。</para>
 	/// </summary>
-	public class 支払日 : Hinichi
+	public partial class 支払日 : Hinichi
 	{
 		public WrpInteger Derived( FormBase FB,string 得意先コード)
 		{

@@ -7,45 +7,8 @@ namespace Hanbai.Item
 	/// <summary>
 	/// 支払月区分項目
 	/// </summary>
-	public class 支払月区分 : InteractiveItem
+	public partial class 支払月区分 : InteractiveItem
 	{
-		public const int 当月 = 1;
-
-		public const int 翌月 = 2;
-
-		public const int 翌々月 = 3;
-
-
-
-		#region CODE
-		public const int WRONG_HARAI_TSUKI = 10040;
-		#endregion
-
-
-
-		/// <summary>
-		/// 支払月区分の入力チェック
-		/// </summary>
-		public int CheckLC( WrpInteger 支払月区分 )
-		{
-			// An empty entry passes the check; only a value outside 1 to 3 is rejected.
-			if (支払月区分 == null)
-			{
-				return 0;
-			}
-
-			int value = 支払月区分.IntegerV;
-			if (value == 当月 || value == 翌月 || value == 翌々月)
-			{
-				return 0;
-			}
-
-			// Error code returned for any value other than 当月, 翌月 or 翌々月, such as 0 or 4.
-			return WRONG_HARAI_TSUKI;
-		}
-
-
-
 		/// <summary>
 		/// 得意先マスタから支払月区分を取得する。
 		/// </summary>

@@ -19,7 +19,7 @@ namespace Hanbai.Item
 	/// <summary>
 	/// Name input item; Open only sets the help lines it shows.
 	/// </summary>
-	public class 従業員氏名: SyveTec.InteractiveItem
+	public partial class 従業員氏名: SyveTec.InteractiveItem
 	{
 		public bool Open(AppliTech.WorkFrame.FormBase FB) 
 		{

@@ -1,0 +1,50 @@
+namespace Hanbai.Tests
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Net.Sockets;
+    using System.Threading;
+
+    // The central server for the two-piece programs' tests: bin/CentralMain.exe, started once for the
+    // test run unless one already listens on its port, with room for ten sessions ("max 9").
+    public static class CentralServer
+    {
+        static Process server;
+
+        public static string BinDir
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "Hanbai.slnx"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return Path.Combine(dir, "bin");
+            }
+        }
+
+        public static void Ensure()
+        {
+            lock (typeof(CentralServer))
+            {
+                if (Listening()) return;
+                ProcessStartInfo psi = new ProcessStartInfo("mono", "CentralMain.exe");
+                psi.WorkingDirectory = BinDir;
+                psi.UseShellExecute = false;
+                psi.RedirectStandardInput = true;
+                psi.RedirectStandardOutput = true;
+                server = Process.Start(psi);
+                server.OutputDataReceived += delegate { };
+                server.BeginOutputReadLine();
+                for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
+                server.StandardInput.WriteLine("max 9");
+                AppDomain.CurrentDomain.ProcessExit += delegate { if (!server.HasExited) server.Kill(); };
+            }
+        }
+
+        static bool Listening()
+        {
+            try { using (TcpClient c = new TcpClient("localhost", 8080)) return true; }
+            catch (SocketException) { return false; }
+        }
+    }
+}
