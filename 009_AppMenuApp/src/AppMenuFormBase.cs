@@ -37,7 +37,7 @@ namespace AppMenuApp
                 this.MainArgs = pm_MainArgs; PxDe = 0; PxEDe = 0; 
                 myFormInstance = pm_form; myForm = (System.Windows.Forms.Form)pm_form; 
                 MainForm = string.Empty; 
-                MyTitle = "アプリケーションメニュー"; MyTool = "MANDALA.net 2005 V8"; 
+                MyTitle = "アプリケーションメニュー"; 
                 FormWidth = pm_form.Width; FormHeight = pm_form.Height; 
                 aeBase = new Hanbai.HanbaiMsgLib (this); 
                 n5(0, 0, 0, 0, 1, 0, 0, 0, 0, 0); nj(0, 0, 0, 1, 0, 0, 0, 1); 

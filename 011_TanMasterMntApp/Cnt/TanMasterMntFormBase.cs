@@ -95,7 +95,6 @@ namespace TanMasterMntApp
                 PxEDe = 0;
                 MainForm = string.Empty;
                 MyTitle = "担当者マスタ保守";
-                MyTool = "MANDALA.net 2005 V8";
                 aeBase = new Hanbai.HanbaiMsgLib(this);
                 n5(0, 0, 0, 0, 1, 0, 0, 0, 0, 0);
                 nj(0, 0, 0, 2, 1, 1, 1, 3);

@@ -200,7 +200,7 @@ namespace AppliTech.WorkFrame
 				}
 			}
 			catch (CentralExit) { }
-			catch (Exception ex) { error = ex.ToString(); Console.Error.WriteLine(ex); }
+			catch (Exception ex) { error = ex.ToString(); }
 			return k7(Pack(new object[] { result, LastDe, Values(), new List<string[]>(CentralEvents), error, InOutModes() }));
 		}
 

@@ -168,8 +168,7 @@ namespace AppliTech.WorkFrame
 		protected int FormWidth, FormHeight, ActiveBlockNo, MaxBlockNo;
 		protected string ba, bb, bn, bc, bf, bp = string.Empty, bg, bk, bl, bq = string.Empty, br = string.Empty, bw, b8, b4 = string.Empty;
 		protected string CentralHookException;
-		int[] Layout5 = new int[10], LayoutJ = new int[8], KzValues = new int[4];
-		string ProgramName;
+		int[] Layout5 = new int[10], LayoutJ = new int[8];
 
 		// UI state
 		protected System.Windows.Forms.Timer myTimer;
@@ -177,7 +176,7 @@ namespace AppliTech.WorkFrame
 		protected int KeyDownMode, SListPx, CheckCode;
 		protected bool ButtonClick, NeglectLostFocusCheck, Executing, Operable;
 		public Color[] BackColors = new Color[8];
-		Color BrightON = Color.Yellow, CheckError = Color.Red, PromptStatus = Color.Blue, ErrorStatus = Color.Red;
+		Color BrightON = Color.Yellow, CheckError = Color.Red, PromptStatus = Color.Blue;
 		Control ModeBar;
 		List<ItemBase> Items = new List<ItemBase>();
 		Dictionary<Control, ItemBase> ItemOfControl = new Dictionary<Control, ItemBase>();
@@ -222,20 +221,19 @@ namespace AppliTech.WorkFrame
 		// ---- Layout and definitions ----
 		protected void n5(int a0, int a1, int a2, int a3, int a4, int a5, int a6, int a7, int a8, int a9) { Layout5 = new int[] { a0, a1, a2, a3, a4, a5, a6, a7, a8, a9 }; }
 		protected void nj(int a0, int a1, int a2, int a3, int a4, int a5, int a6, int a7) { LayoutJ = new int[] { a0, a1, a2, a3, a4, a5, a6, a7 }; }
-		protected void kz(int a0, int a1, int a2, int a3) { KzValues = new int[] { a0, a1, a2, a3 }; }
+		protected void kz(int a0, int a1, int a2, int a3) { }
 		protected void n2(Color brightOn, Color incomplete, Color checkError, Color relCheck, Color checkedColor, Color indicator, Color normalBack, Color promptStatus, Color errorStatus)
 		{
-			BrightON = brightOn; CheckError = checkError; BackColors[0] = normalBack; PromptStatus = promptStatus; ErrorStatus = errorStatus;
+			BrightON = brightOn; CheckError = checkError; BackColors[0] = normalBack; PromptStatus = promptStatus;
 		}
 		protected string n1() { return "V8.60.25"; }
-		protected void n9(string name) { ProgramName = name; }
+		protected void n9(string name) { }
 		protected void nq() { }
 		protected void ns(string state, int a, int b) { }
 		protected void n8(CommonBase c) { common = c; }
 		protected void mt(bool initialized) { }
 		protected void ni(Exception ex)
 		{
-			Console.Error.WriteLine(ex);
 			MessageBoxShow(myForm, ex.ToString(), MyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		protected void k1(int code, Exception ex) { k2(code, ex, ex.Message); ni(ex); }
@@ -391,7 +389,7 @@ namespace AppliTech.WorkFrame
 			// a field shows its value on one line, however wide the font
 			if (control is TextBox) ((TextBox)control).WordWrap = false;
 			control.Enter += delegate { EnterItem(item); };
-			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item, true); if (e.Cancel) Refused = item; };
+			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item); if (e.Cancel) Refused = item; };
 			control.KeyPress += delegate (object s, KeyPressEventArgs e)
 			{
 				if (!char.IsControl(e.KeyChar) && !ka(e.KeyChar, item.KeyClass)) { e.Handled = true; k6(); }
@@ -553,7 +551,7 @@ namespace AppliTech.WorkFrame
 		}
 
 		// Checks the typed value of an item and stores it; on success the derivations run.
-		bool LeaveItem(ItemBase item, bool fromUser)
+		bool LeaveItem(ItemBase item)
 		{
 			if (!Operable || Busy || !item.Enterable(Mode) || item.Control == null) return true;
 			if (IsBody(item) && item.Row >= LastDe) return true;
@@ -567,7 +565,7 @@ namespace AppliTech.WorkFrame
 				if (IsBody(item) && item.Display(v).Length == 0 && RowEmpty(item.Row)) return true;
 				SetPosition(item);
 				string before = item.Display(item.cuVal);
-				int code = CheckValue(item, v);
+				int code = CheckValue(v);
 				if (code != 0)
 				{
 					item.Control.BackColor = CheckError;
@@ -587,14 +585,14 @@ namespace AppliTech.WorkFrame
 				}
 				RefreshControls();
 				StatusOut(string.Empty, PromptStatus);
-				if (Mode == 2 && item.Slot == 0 && !item.IsEmpty) { ShowRecord(gh()); RefreshControls(); }
+				if (Mode == 2 && item.Slot == 0 && !item.IsEmpty) { gh(); ShowRecord(); RefreshControls(); }
 				return true;
 			}
 			catch (Exception ex) { ni(ex); return false; }
 			finally { Busy = false; }
 		}
 
-		int CheckValue(ItemBase item, object v)
+		int CheckValue(object v)
 		{
 			sy = v;
 			int code = il();
@@ -616,7 +614,7 @@ namespace AppliTech.WorkFrame
 			if (item.Control == null || !(item.Control.ContainsFocus || Buttons.Exists(b => b.Focused))) return true;
 			// a field left untouched is checked by Execute, not by every command
 			if (item.Display(item.Convert(item.Parse(item.Control.Text))) == item.Display(item.cuVal)) return true;
-			return LeaveItem(item, false);
+			return LeaveItem(item);
 		}
 
 		public override void MakeItemsCoherent() { CommitCurrent(); }
@@ -657,7 +655,7 @@ namespace AppliTech.WorkFrame
 			if (!Operable) return false;
 			ItemBase cur = OrderedControls().Find(i => i.Control.ContainsFocus);
 			// The current item is checked first, so the next field follows what its check and derivations opened.
-			if (cur != null && !LeaveItem(cur, true)) return true;
+			if (cur != null && !LeaveItem(cur)) return true;
 			List<ItemBase> list = OrderedControls().FindAll(i => i.Enterable(Mode) && (!IsBody(i) || i.Row <= LastDe));
 			if (list.Count == 0) return true;
 			int at = list.IndexOf(cur);
@@ -724,7 +722,8 @@ namespace AppliTech.WorkFrame
 					if (Mode != 4) { k6(); return 0; }
 					if (kc("INDICATE")) return 0;
 					ClearItems();
-					ShowRecord(gh());
+					gh();
+					ShowRecord();
 					gn();
 					return 1;
 				case 18:
@@ -784,15 +783,15 @@ namespace AppliTech.WorkFrame
 			int r = hook();
 			if (r == 0)
 			{
-				if (relative) ShowRecord(gh());
+				if (relative) { gh(); ShowRecord(); }
 				kc(noData);
 				return 0;
 			}
-			ShowRecord(r);
+			ShowRecord();
 			return 1;
 		}
 
-		void ShowRecord(int rows)
+		void ShowRecord()
 		{
 			Mode = 3;
 			RecordShown = true;
@@ -857,7 +856,7 @@ namespace AppliTech.WorkFrame
 			{
 				if (item == null || !item.Enterable(Mode) || (IsBody(item) && item.Row >= LastDe)) continue;
 				SetPosition(item);
-				if (CheckValue(item, item.cuVal) != 0)
+				if (CheckValue(item.cuVal) != 0)
 				{
 					ErrorC = 1;
 					if (item.Control != null)
@@ -922,7 +921,7 @@ namespace AppliTech.WorkFrame
 			if (v == null) return 0;
 			item.Control.Text = item.Display(item.Convert(v));
 			Busy = false;
-			if (LeaveItem(item, true) && !(Mode == 3))
+			if (LeaveItem(item) && !(Mode == 3))
 			{
 				CheckCode = 0;
 				item.Control.Focus();

@@ -1,5 +1,4 @@
 // Stands in for System.Data.OleDb.OleDbCommand (Mono has no OleDb); hands each call on to Npgsql.
-using System;
 using System.Text;
 using Npgsql;
 

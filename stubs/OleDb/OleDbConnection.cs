@@ -1,6 +1,5 @@
 // Stands in for System.Data.OleDb.OleDbConnection (Mono has no OleDb); hands each call on to Npgsql.
 // The OLE DB connection string that SyveTec.RDBConnection builds is translated to Npgsql's.
-using System;
 using System.Data.Common;
 using Npgsql;
 

@@ -1,24 +1,17 @@
-// Stands in for System.Data.OleDb.OleDbError (Mono has no OleDb); carries the SQLSTATE and message of Npgsql's PostgresException.
-using System;
+// Stands in for System.Data.OleDb.OleDbError (Mono has no OleDb); carries the SQLSTATE of Npgsql's PostgresException.
 
 namespace System.Data.OleDb
 {
 public class OleDbError
 {
 	private string _SQLState;
-	private string _Message;
 
-	internal OleDbError(string sqlState, string message){
+	internal OleDbError(string sqlState){
 		_SQLState = sqlState;
-		_Message = message;
 	}
 
 	public string SQLState {
 		get { return _SQLState; }
-	}
-
-	public string Message {
-		get { return _Message; }
 	}
 }
 }

@@ -1,5 +1,4 @@
 // Stands in for System.Data.OleDb.OleDbErrorCollection (Mono has no OleDb); holds the error made from Npgsql's PostgresException.
-using System;
 
 namespace System.Data.OleDb
 {

@@ -1,6 +1,5 @@
 // Stands in for System.Data.OleDb.OleDbException (Mono has no OleDb); made from Npgsql's PostgresException,
-// so that the last OleDbError's SQLState is PostgreSQL's SQLSTATE (e.g. 23505) and Message the server's message.
-using System;
+// so that the last OleDbError's SQLState is PostgreSQL's SQLSTATE (e.g. 23505); Message is the server's message.
 using System.Data.Common;
 using Npgsql;
 
@@ -11,7 +10,7 @@ public class OleDbException : DbException
 	private OleDbErrorCollection _Errors;
 
 	internal OleDbException(PostgresException e) : base(e.MessageText, e){
-		_Errors = new OleDbErrorCollection(new OleDbError(e.SqlState, e.MessageText));
+		_Errors = new OleDbErrorCollection(new OleDbError(e.SqlState));
 	}
 
 	public OleDbErrorCollection Errors {

@@ -1,6 +1,5 @@
 // Stands in for System.Data.OleDb.OleDbParameterCollection (Mono has no OleDb); hands each value on to Npgsql.
 // OLE DB parameters are positional (?): the n-th value added becomes Npgsql's @pn (see OleDbCommand), the name given is not used.
-using System;
 using Npgsql;
 
 namespace System.Data.OleDb
@@ -14,7 +13,7 @@ public class OleDbParameterCollection
 	}
 
 	public void AddWithValue(string parameterName, object value){
-		_Parameters.AddWithValue("p" + _Parameters.Count, value == null ? DBNull.Value : value);
+		_Parameters.AddWithValue("p" + _Parameters.Count, value);
 	}
 }
 }

@@ -1,5 +1,4 @@
 // Stands in for System.Data.OleDb.OleDbTransaction (Mono has no OleDb); hands each call on to Npgsql.
-using System;
 using Npgsql;
 
 namespace System.Data.OleDb

@@ -36,14 +36,14 @@ namespace Hanbai.Tests
             this.db = db;
         }
 
-        private void Clean(string sql) => db.Connection.ExecuteUpdate(sql);
+        private void Clean(string sql, params object[] values) => db.Connection.ExecuteUpdate(sql, values);
 
         // 商品マスタ: insert 3 rows, fetch one by code, step First/Next/Prev/Last, update, delete.
         [Fact]
         public void 商品マスタ_InsertFetchStepUpdateDelete()
         {
-            const string clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE 'TT%'";
-            Clean(clean);
+            const string clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE ?";
+            Clean(clean, "TT%");
             try
             {
                 商品マスタ m = new 商品マスタ(db.App);
@@ -89,7 +89,7 @@ namespace Hanbai.Tests
             }
             finally
             {
-                Clean(clean);
+                Clean(clean, "TT%");
             }
         }
 
@@ -97,8 +97,8 @@ namespace Hanbai.Tests
         [Fact]
         public void 得意先マスタ_InsertFetchStepUpdateDelete()
         {
-            const string clean = "DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'TT%'";
-            Clean(clean);
+            const string clean = "DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?";
+            Clean(clean, "TT%");
             try
             {
                 得意先マスタ t = new 得意先マスタ(db.App);
@@ -145,7 +145,7 @@ namespace Hanbai.Tests
             }
             finally
             {
-                Clean(clean);
+                Clean(clean, "TT%");
             }
         }
 
@@ -153,10 +153,10 @@ namespace Hanbai.Tests
         [Fact]
         public void 売上伝票_WithLines_WrittenAndReadBack()
         {
-            const string cleanLines = "DELETE FROM 売上明細 WHERE 売上伝票番号=99999901";
-            const string cleanSlip = "DELETE FROM 売上伝票 WHERE 売上伝票番号=99999901";
-            Clean(cleanLines);
-            Clean(cleanSlip);
+            const string cleanLines = "DELETE FROM 売上明細 WHERE 売上伝票番号=?";
+            const string cleanSlip = "DELETE FROM 売上伝票 WHERE 売上伝票番号=?";
+            Clean(cleanLines, 99999901);
+            Clean(cleanSlip, 99999901);
             try
             {
                 売上伝票 d = new 売上伝票(db.App);
@@ -204,8 +204,8 @@ namespace Hanbai.Tests
             }
             finally
             {
-                Clean(cleanLines);
-                Clean(cleanSlip);
+                Clean(cleanLines, 99999901);
+                Clean(cleanSlip, 99999901);
             }
         }
 
@@ -221,8 +221,8 @@ namespace Hanbai.Tests
         [Fact]
         public void DuplicateKey_Gives23505()
         {
-            const string clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE 'TT%'";
-            Clean(clean);
+            const string clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE ?";
+            Clean(clean, "TT%");
             try
             {
                 商品マスタ m = new 商品マスタ(db.App);
@@ -233,7 +233,7 @@ namespace Hanbai.Tests
             }
             finally
             {
-                Clean(clean);
+                Clean(clean, "TT%");
             }
         }
     }

@@ -13,7 +13,7 @@ namespace Hanbai.Tests
     // before and after.
     public class ShoMasterMntTests : IClassFixture<DbFixture>
     {
-        const string Clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE 'TS%' OR 商品コード LIKE 'ZZ99999%'";
+        const string Clean = "DELETE FROM 商品マスタ WHERE 商品コード LIKE ? OR 商品コード LIKE ?";
         private readonly DbFixture db;
 
         public ShoMasterMntTests(DbFixture db)
@@ -25,11 +25,11 @@ namespace Hanbai.Tests
         // around it; rows are the products ZZ999997.. put in first.
         void WithForm(Action<UiDriver, Fr_ShoMasterMnt> body, params string[] rows)
         {
-            db.Connection.ExecuteUpdate(Clean);
+            db.Connection.ExecuteUpdate(Clean, "TS%", "ZZ99999%");
             try
             {
                 foreach (string code in rows)
-                    db.Connection.ExecuteUpdate("INSERT INTO 商品マスタ (商品コード, 商品名称, 単位, 税率コード, 数量入力可否区分, 単価A) VALUES (?, ?, '個', 1, 1, 100)", code, "商品" + code);
+                    db.Connection.ExecuteUpdate("INSERT INTO 商品マスタ (商品コード, 商品名称, 単位, 税率コード, 数量入力可否区分, 単価A) VALUES (?, ?, ?, ?, ?, ?)", code, "商品" + code, "個", 1, 1, 100m);
                 UiDriver.Run(() =>
                 {
                     Fr_ShoMasterMnt form = new Fr_ShoMasterMnt();
@@ -43,7 +43,7 @@ namespace Hanbai.Tests
             }
             finally
             {
-                db.Connection.ExecuteUpdate(Clean);
+                db.Connection.ExecuteUpdate(Clean, "TS%", "ZZ99999%");
             }
         }
 

@@ -19,7 +19,7 @@ namespace Hanbai.Tests
 
         public void Clean()
         {
-            Connection.ExecuteUpdate("DELETE FROM 従業員マスタ WHERE 従業員コード IN (1,2,9001,9999)");
+            Connection.ExecuteUpdate("DELETE FROM 従業員マスタ WHERE 従業員コード IN (?,?,?,?)", 1, 2, 9001, 9999);
         }
 
         public void Seed(int code, string name, string kana)

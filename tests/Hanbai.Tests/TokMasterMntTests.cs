@@ -3,13 +3,12 @@ namespace Hanbai.Tests
     using System;
     using System.Windows.Forms;
     using Hanbai;
-    using SyveTec;
     using AppliTech.WorkFrame;
     using TokMasterMntApp;
     using Xunit;
 
-    // The staff member 1001 the customers are given (TanMasterMnt, the staff screen, is not there
-    // yet), and no test customers (codes CT……) before and after.
+    // The staff member 1001 the customers are given, and no test customers (codes CT……) before
+    // and after.
     public class TokMasterMntFixture : DbFixture, IDisposable
     {
         public TokMasterMntFixture()
@@ -21,8 +20,8 @@ namespace Hanbai.Tests
 
         public void Clean()
         {
-            Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'CT%'");
-            Connection.ExecuteUpdate("DELETE FROM 従業員マスタ WHERE 従業員コード=1001");
+            Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "CT%");
+            Connection.ExecuteUpdate("DELETE FROM 従業員マスタ WHERE 従業員コード=?", 1001);
         }
 
         public void Dispose() { Clean(); }
@@ -71,7 +70,7 @@ namespace Hanbai.Tests
         [Fact]
         public void 追加_全項目を登録()
         {
-            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'CT%'");
+            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "CT%");
             UiDriver.Run(() =>
             {
                 using (UiDriver ui = Open())
@@ -131,7 +130,7 @@ namespace Hanbai.Tests
         [Fact]
         public void 追加_誤りの値を拒否()
         {
-            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'CT%'");
+            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "CT%");
             Seed("CT000001", "既存得意先", "B");
             UiDriver.Run(() =>
             {
@@ -168,7 +167,7 @@ namespace Hanbai.Tests
         [Fact]
         public void 選択_検索_候補_更新_削除()
         {
-            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'CT%'");
+            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "CT%");
             Seed("CT000001", "一番目", "A");
             Seed("CT000002", "二番目", "B");
             UiDriver.Run(() =>

@@ -32,15 +32,15 @@ namespace Hanbai.Tests
 
         public void CleanSlips()
         {
-            Connection.ExecuteUpdate("DELETE FROM 売上明細 WHERE 売上伝票番号 IN (SELECT 売上伝票番号 FROM 売上伝票 WHERE 得意先コード LIKE 'UT%')");
-            Connection.ExecuteUpdate("DELETE FROM 売上伝票 WHERE 得意先コード LIKE 'UT%'");
+            Connection.ExecuteUpdate("DELETE FROM 売上明細 WHERE 売上伝票番号 IN (SELECT 売上伝票番号 FROM 売上伝票 WHERE 得意先コード LIKE ?)", "UT%");
+            Connection.ExecuteUpdate("DELETE FROM 売上伝票 WHERE 得意先コード LIKE ?", "UT%");
         }
 
         public void Clean()
         {
             CleanSlips();
-            Connection.ExecuteUpdate("DELETE FROM 商品マスタ WHERE 商品コード LIKE 'UT%'");
-            Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE 'UT%'");
+            Connection.ExecuteUpdate("DELETE FROM 商品マスタ WHERE 商品コード LIKE ?", "UT%");
+            Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "UT%");
         }
 
         public void Dispose() { Clean(); }

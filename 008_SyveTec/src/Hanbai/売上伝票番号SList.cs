@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using AppliTech.WorkFrame;
 
@@ -24,11 +23,6 @@ public class 売上伝票番号SList : SyveTec.AbstractSListBox2
 	  // The rows come from the application's Central(FB, request) through the form base, so the
 	  // window works the same in one-piece and two-piece programs.
 	  SetData(fb.CallCentral("売上伝票番号_SList"));
-	}
-
-	public WrpInteger GetSelectedValue()
-	{
-	  return GetSelectedAsInteger(8);
 	}
 }
 }

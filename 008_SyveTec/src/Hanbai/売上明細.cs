@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using SyveTec;
 using AppliTech.WorkFrame;
 
@@ -262,13 +261,6 @@ namespace Hanbai
 		public override string GetInsertSQL()
 		{
 			return GetInsertSQL(0);
-		}
-		/// <summary>
-		/// 先頭行のINSERT文の?に渡す値
-		/// </summary>
-		protected override object[] GetInsertValues()
-		{
-			return GetInsertValues(0);
 		}
 		/// <summary>
 		/// 指定された行の明細を追加するINSERT文を作成・取得

@@ -1,6 +1,4 @@
 using System;
-using System.Text;
-using System.Data;
 
 using SyveTec;
 using AppliTech.WorkFrame;
@@ -29,8 +27,6 @@ namespace Hanbai
             internal String S_従業員氏名カナ;
 
             internal WrpInteger Save_従業員コード;
-            internal String Save_従業員氏名;
-            internal String Save_従業員氏名カナ;
             /**
              * <summary>
              * データのSetメソッドです。
@@ -161,9 +157,7 @@ namespace Hanbai
             // The column numbers 0 to 2 follow the order of SelectSQLBase.
             Data.Save_従業員コード = Data.S_従業員コード;
             Data.S_従業員コード = Rs.GetInteger(0);
-            Data.Save_従業員氏名 = Data.S_従業員氏名;
             Data.S_従業員氏名 = Rs.GetString(1);
-            Data.Save_従業員氏名カナ = Data.S_従業員氏名カナ;
             Data.S_従業員氏名カナ = Rs.GetString(2);
 
             FixPrimaryKey();

@@ -1,8 +1,4 @@
-using System.Data;
-using System.Text;
-
 using SyveTec;
-using AppliTech.WorkFrame;
 
 namespace Hanbai{
 	public class 得意先コードSListModel:AbstractSlistModel{

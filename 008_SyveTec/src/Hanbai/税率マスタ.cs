@@ -1,6 +1,4 @@
 using System;
-using System.Text;
-using System.Data;
 
 using SyveTec;
 using AppliTech.WorkFrame;
@@ -29,18 +27,6 @@ namespace Hanbai
             internal WrpDecimal S_税率;
 
             internal WrpInteger Save_税率コード;
-            internal String Save_税率名称;
-            internal WrpDecimal Save_税率;
-            /**
-             * <summary>
-             * データのSetメソッドです。
-             * </summary>
-             * @param Val 税率コードです
-             */
-            public void Set税率コード(WrpInteger Val)
-            {
-                S_税率コード = Val;
-            }
             /**
              * <summary>
              * データのGetメソッドです。
@@ -54,16 +40,6 @@ namespace Hanbai
 
             /**
              * <summary>
-             * データのSetメソッドです。
-             * </summary>
-             * @param Val 税率名称です
-             */
-            public void Set税率名称(String Val)
-            {
-                S_税率名称 = Val;
-            }
-            /**
-             * <summary>
              * データのGetメソッドです。
              * </summary>
              * @return S_税率名称 税率名称
@@ -73,16 +49,6 @@ namespace Hanbai
                 return S_税率名称;
             }
 
-            /**
-             * <summary>
-             * データのSetメソッドです。
-             * </summary>
-             * @param Val 税率です
-             */
-            public void Set税率(WrpDecimal Val)
-            {
-                S_税率 = Val;
-            }
             /**
              * <summary>
              * データのGetメソッドです。
@@ -161,9 +127,7 @@ namespace Hanbai
             // The column numbers 0 to 2 follow the order of SelectSQLBase.
             Data.Save_税率コード = Data.S_税率コード;
             Data.S_税率コード = Rs.GetInteger(0);
-            Data.Save_税率名称 = Data.S_税率名称;
             Data.S_税率名称 = Rs.GetString(1);
-            Data.Save_税率 = Data.S_税率;
             Data.S_税率 = Rs.GetDecimal(2);
 
             FixPrimaryKey();

@@ -1,6 +1,5 @@
 using System;
 using AppliTech.WorkFrame;
-using SyveTec;
 using Hanbai;
 
 namespace TokMasterMntApp

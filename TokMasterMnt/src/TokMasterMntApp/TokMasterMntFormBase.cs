@@ -252,7 +252,7 @@ namespace TokMasterMntApp
                 this.MainArgs = pm_MainArgs; PxDe = 0; PxEDe = 0; 
                 myFormInstance = pm_form; myForm = (System.Windows.Forms.Form)pm_form; 
                 MainForm = string.Empty; 
-                MyTitle = "得意先マスタ保守"; MyTool = "MANDALA.net 2005 V8"; 
+                MyTitle = "得意先マスタ保守"; 
                 FormWidth = pm_form.Width; FormHeight = pm_form.Height; 
                 aeBase = new Hanbai.HanbaiMsgLib (this); 
                 n5(0, 0, 0, 0, 1, 0, 0, 0, 0, 0); nj(0, 0, 0, 19, 1, 1, 1, 20); 

@@ -68,8 +68,7 @@ namespace Hanbai.Item
             // 未入力のコードはどの税率も指さない
             if (税率コード == null) { return TAX_CODE_NOT_FOUND; }
 
-            // If the record already loaded has the same code, no new fetch is made; this
-            // dereferences 税率コード, so a null argument throws here.
+            // If the record already loaded has the same code, no new fetch is made.
             if (c.税率マスタ.IsReadFromDB() && c.税率マスタ.Data.Get税率コード().IntegerV == 税率コード.IntegerV)
             {
                 return CheckOK;
