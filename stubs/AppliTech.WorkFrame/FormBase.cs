@@ -208,6 +208,7 @@ namespace AppliTech.WorkFrame
 			myForm = form;
 			ModeBar = modeBar;
 			StatusBar = statusBar;
+			BodyScroll = scrl;
 			myTimer = new System.Windows.Forms.Timer(container);
 			myTimer.Tick += nk;
 		}
@@ -216,6 +217,26 @@ namespace AppliTech.WorkFrame
 		public int BodyPx { get { return LayoutJ[0] == 0 ? Items.Count : LayoutJ[4]; } }
 		public int EBodyPx { get { return LayoutJ[0] == 0 ? Items.Count : LayoutJ[5]; } }
 		int VisibleRows { get { return Layout5[1]; } }
+		VScrollBar BodyScroll;
+		int TopRow;
+
+		// Shows the body from data row top on: each body control is bound to the item of its row.
+		void ScrollTo(int top)
+		{
+			top = Math.Max(0, Math.Min(top, BodyRows - VisibleRows));
+			if (top == TopRow) return;
+			List<KeyValuePair<Control, ItemBase>> bound = new List<KeyValuePair<Control, ItemBase>>(ItemOfControl).FindAll(p => IsBody(p.Value));
+			foreach (KeyValuePair<Control, ItemBase> p in bound) p.Value.Control = null;
+			foreach (KeyValuePair<Control, ItemBase> p in bound)
+			{
+				ItemBase to = Items[p.Value.Slot + BodyV * (top - TopRow)];
+				to.Control = p.Key;
+				ItemOfControl[p.Key] = to;
+			}
+			TopRow = top;
+			if (BodyScroll != null) BodyScroll.Value = top;
+			RefreshControls();
+		}
 		int BodyRows { get { return Layout5[0]; } }
 
 		// ---- Layout and definitions ----
@@ -388,11 +409,12 @@ namespace AppliTech.WorkFrame
 			ItemOfControl[control] = item;
 			// a field shows its value on one line, however wide the font
 			if (control is TextBox) ((TextBox)control).WordWrap = false;
-			control.Enter += delegate { EnterItem(item); };
-			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(item); if (e.Cancel) Refused = item; };
+			// a body control shows the row the scroll bar puts there, so the item is looked up at each event
+			control.Enter += delegate { EnterItem(ItemOfControl[control]); };
+			control.Validating += delegate (object s, CancelEventArgs e) { e.Cancel = !LeaveItem(ItemOfControl[control]); if (e.Cancel) Refused = ItemOfControl[control]; };
 			control.KeyPress += delegate (object s, KeyPressEventArgs e)
 			{
-				if (!char.IsControl(e.KeyChar) && !ka(e.KeyChar, item.KeyClass)) { e.Handled = true; k6(); }
+				if (!char.IsControl(e.KeyChar) && !ka(e.KeyChar, ItemOfControl[control].KeyClass)) { e.Handled = true; k6(); }
 			};
 			control.KeyDown += delegate (object s, KeyEventArgs e)
 			{
@@ -660,6 +682,17 @@ namespace AppliTech.WorkFrame
 			if (list.Count == 0) return true;
 			int at = list.IndexOf(cur);
 			int next = at < 0 ? 0 : (at + (forward ? 1 : list.Count - 1)) % list.Count;
+			// past the last (or first) shown row the body scrolls by a row instead
+			if (cur != null && IsBody(cur) && !IsBody(list[next]))
+			{
+				int row = cur.Row + (forward ? 1 : -1);
+				if (forward ? cur.Row == TopRow + VisibleRows - 1 && row <= LastDe && row < BodyRows : cur.Row == TopRow && row >= 0)
+				{
+					ScrollTo(TopRow + (forward ? 1 : -1));
+					List<ItemBase> open = OrderedControls().FindAll(i => i.Enterable(Mode) && IsBody(i) && i.Row == row);
+					if (open.Count > 0) { (forward ? open[0] : open[open.Count - 1]).Control.Focus(); return true; }
+				}
+			}
 			if (next != at) list[next].Control.Focus();
 			return true;
 		}
@@ -679,6 +712,12 @@ namespace AppliTech.WorkFrame
 			try
 			{
 				if (CentralMissing) { nn(); return; }
+				if (BodyScroll != null && BodyRows > VisibleRows)
+				{
+					BodyScroll.Maximum = BodyRows - 1;
+					BodyScroll.LargeChange = VisibleRows;
+					BodyScroll.Scroll += delegate (object s, ScrollEventArgs e) { if (!Busy && CommitCurrent()) ScrollTo(e.NewValue); else e.NewValue = TopRow; };
+				}
 				b1();
 				h5();
 				i9();
@@ -844,6 +883,7 @@ namespace AppliTech.WorkFrame
 			LastDe = 0;
 			Px = Qx = PxDe = De2 = 0;
 			RowSnapshot = null;
+			ScrollTo(0);
 			RefreshControls();
 		}
 
@@ -856,20 +896,26 @@ namespace AppliTech.WorkFrame
 			{
 				if (item == null || !item.Enterable(Mode) || (IsBody(item) && item.Row >= LastDe)) continue;
 				SetPosition(item);
-				if (CheckValue(item.cuVal) != 0)
+				bool failed = CheckValue(item.cuVal) != 0;
+				// an item whose in/out code is 3 for this mode must be entered (after its check, which may fill it)
+				if (!failed && item.Io[Mode - 1] == '3' && item.IsEmpty) { kc("PRECHECK1"); failed = true; }
+				if (failed)
 				{
 					ErrorC = 1;
+					if (IsBody(item) && item.Control == null) ScrollTo(item.Row);
 					if (item.Control != null)
 					{
+						// focused while the command runs, so leaving the other field keeps the message
 						item.Control.BackColor = CheckError;
-						ItemBase failed = item;
-						myForm.BeginInvoke((MethodInvoker)delegate { failed.Control.Focus(); });
+						Refused = item;
+						item.Control.Focus();
 					}
 					return false;
 				}
 			}
 			return true;
 		}
+
 
 		// Trailing body rows with nothing entered are not used.
 		void TrimRows()

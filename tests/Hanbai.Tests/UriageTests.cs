@@ -198,6 +198,65 @@ namespace Hanbai.Tests
             Assert.Equal(380m, l.Data.Get売上金額(1).DecimalV);
         }
 
+        // Past the eighth line the body scrolls: the ninth line is entered in the last row shown (and
+        // leaving it opens the tenth there), and the nine lines entered are stored.
+        [Fact]
+        public void 追加_九行目で明細がスクロール()
+        {
+            int number = 0;
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = Open())
+                {
+                    Pass(ui, "Hd_売上伝票番号");
+                    number = int.Parse(ui.Text("Hd_売上伝票番号"));
+                    Pass(ui, "Hd_伝票区分");
+                    Pass(ui, "Hd_伝票日付");
+                    Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+                    for (int i = 0; i < 9; i++)
+                    {
+                        int row = Math.Min(i, 7);
+                        Assert.True(ui.Type("Bd_商品コード_" + row, "UT100001"));
+                        Assert.Equal((i + 1).ToString(), ui.Text("Bd_行番号_" + row));
+                        Assert.True(ui.Type("Bd_売上数量_" + row, "1"));
+                        Pass(ui, "Bd_売上単価_" + row);
+                    }
+                    Assert.Equal("3", ui.Text("Bd_行番号_0"));
+                    Assert.Equal("990", ui.Text("Tl_合計売上金額"));
+                    ui.Answer(DialogResult.OK);
+                    ui.Click("Cm_Execute");
+                    Assert.Empty(ui.Unexpected);
+                }
+            });
+            Assert.Equal(9, Lines(number).GetSize());
+        }
+
+        // Execute with a field that must be entered left empty (the slip type and date were skipped
+        // with the mouse) stops at that field with its message and writes nothing.
+        [Fact]
+        public void 追加_必須項目が空なら実行しない()
+        {
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = Open())
+                {
+                    Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+                    Assert.True(ui.Type("Bd_商品コード_0", "UT100001"));
+                    Assert.True(ui.Type("Bd_売上数量_0", "1"));
+                    ui.Click("Cm_Execute");
+                    ui.Pump(100);
+                    Assert.Equal("この項目にはインプットが必要です。", ui.Text("Tx_Message"));
+                    Assert.True(ui.Find("Hd_伝票区分").ContainsFocus);
+                    Assert.Equal("追加", ui.Text("Tx_Mode"));
+                    Assert.Empty(ui.Unexpected);
+                }
+            });
+            RDBRowSet rs = db.Connection.ExecuteQuery("SELECT COUNT(*) FROM 売上伝票 WHERE 得意先コード=?", "UT000001");
+            rs.FetchNext();
+            Assert.Equal(0, rs.GetInteger(0).IntegerV);
+            rs.Close();
+        }
+
         // An unknown customer or product code is refused with its message; the known one passes.
         [Fact]
         public void 追加_未登録コードを拒否()

@@ -270,8 +270,8 @@ namespace TokMasterMntApp
                 n9("TokMasterMnt"); nq(); 
                 string[] baseDef = { 
                     "Hd_得意先コード 3300 code 8 - A L N ADU - - 1 N 8 C N", 
-                    "Tl_得意先名称 3003 name 32 - M L N --- - - 1 N 32 C N", "Tl_得意先名称カナ 3003 name 32 - M L N --- - - 1 N 32 C N", "Tl_郵便番号 3003 code 8 - A L N --- - - 1 N 8 C N", 
-                    "Tl_住所1 3003 name 60 - M L N --- - - 1 N 60 C N", "Tl_住所2 3003 name 60 - M L N --- - - 1 N 60 C N", "Tl_電話番号 3003 code 20 - A L N --- - - 1 N 20 C N", "Tl_Fax番号 3003 code 20 - A L N --- - - 1 N 20 C N", 
+                    "Tl_得意先名称 3003 name 32 - M L N --- - - 1 N 32 C N", "Tl_得意先名称カナ 2002 name 32 - M L N --- - - 1 N 32 C N", "Tl_郵便番号 2002 code 8 - A L N --- - - 1 N 8 C N", 
+                    "Tl_住所1 2002 name 60 - M L N --- - - 1 N 60 C N", "Tl_住所2 2002 name 60 - M L N --- - - 1 N 60 C N", "Tl_電話番号 2002 code 20 - A L N --- - - 1 N 20 C N", "Tl_Fax番号 2002 code 20 - A L N --- - - 1 N 20 C N", 
                     "Tl_担当者コード 3003 intg 4 - A R N ADU - - 1 N 4 C N", "Tl_担当者名 1001 name 32 - M L N -D- - - 1 N 32 C N", "Tl_ランク 3003 code 1 - A L N --- - - 1 N 1 C N", 
                     "Tl_税期間区分 3003 intg 1 - A R N 0D- - - 1 N 1 C N", "Tl_税期間区分名称 1001 name 8 - M L N -D- - - 1 N 8 C N", 
                     "Tl_税端数桁区分 3003 intg 1 - A R N 0D- - - 1 N 1 C N", "Tl_税端数桁区分名称 1001 name 10 - M L N -D- - - 1 N 10 C N", 
