@@ -398,13 +398,7 @@ namespace AppliTech.WorkFrame
 		// Binds the control to the controlNo-th shown item: header first, then the visible body rows, then totals.
 		public override void ControlSetup(Control control, int controlNo, int row)
 		{
-			List<int> shown = new List<int>();
-			foreach (ItemBase i in Items) if (i != null && i.Shown && !IsBody(i) && i.Slot < BodyPx) shown.Add(i.Slot);
-			for (int r = 0; r < VisibleRows; r++)
-				for (int s = BodyPx; s < BodyPx + BodyV; s++)
-					if (Items[s].Shown) shown.Add(s + BodyV * r);
-			foreach (ItemBase i in Items) if (i != null && i.Shown && i.Slot >= EBodyPx) shown.Add(i.Slot);
-			ItemBase item = Items[shown[controlNo]];
+			ItemBase item = Items[ShownSlots()[controlNo]];
 			item.Control = control;
 			ItemOfControl[control] = item;
 			// a field shows its value on one line, however wide the font
@@ -499,26 +493,33 @@ namespace AppliTech.WorkFrame
 
 		protected Control nm(int slot) { return Items[slot].Control; }
 
-		protected Control le(int controlNo)
+		// The slots of the shown items by control number: header, the visible body rows, totals.
+		List<int> ShownSlots()
 		{
-			ItemBase cur = Items[Px];
-			return IsBody(cur) && Items[cur.Slot].Control != null ? Items[cur.Slot].Control : Items[BodyPx + (controlNo - ShownHeaderCount())].Control;
+			List<int> shown = new List<int>();
+			foreach (ItemBase i in Items) if (i != null && i.Shown && !IsBody(i) && i.Slot < BodyPx) shown.Add(i.Slot);
+			for (int r = 0; r < VisibleRows; r++)
+				for (int s = BodyPx; s < BodyPx + BodyV; s++)
+					if (Items[s].Shown) shown.Add(s + BodyV * r);
+			foreach (ItemBase i in Items) if (i != null && i.Shown && i.Slot >= EBodyPx) shown.Add(i.Slot);
+			return shown;
 		}
 
-		int ShownHeaderCount()
+		// The control of a control number; for a body column, the one of the current row.
+		protected Control le(int controlNo)
 		{
-			int n = 0;
-			for (int s = 0; s < BodyPx && s < Items.Count; s++) if (Items[s].Shown) n++;
-			return n;
+			ItemBase item = Items[ShownSlots()[controlNo]];
+			ItemBase cur = Items[Px];
+			if (IsBody(item) && IsBody(cur) && cur.Control != null) return Items[item.Slot + BodyV * (cur.Row - item.Row)].Control ?? item.Control;
+			return item.Control;
 		}
 
 		// Runs the candidate list of a control (the Cs_ buttons).
 		protected void nr(int controlNo, bool flag)
 		{
-			ItemBase item = null;
-			foreach (KeyValuePair<Control, ItemBase> p in ItemOfControl) if (p.Value.Slot == Items[Px].Slot) item = p.Value;
-			if (item == null || item.Control == null) return;
-			item.Control.Focus();
+			Control c = le(controlNo);
+			if (c == null) return;
+			c.Focus();
 			km("CM_SLIST");
 		}
 
