@@ -85,7 +85,7 @@ namespace AppliTech.WorkFrame
 			if (SessionTimer != null) SessionTimer.Enabled = false;
 			Host = null;
 			MessageBox.Show(myForm, "セントラルとのセッション(識別番号 " + SessionId + ")が終了したので、プログラムを終了します。", MyTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
-			Environment.Exit(1);
+			EmergencyExit();
 		}
 
 		// A local piece whose central session could not be opened cannot run.

@@ -137,6 +137,8 @@ namespace AppliTech.WorkFrame
 		public void EmergencyExit()
 		{
 			if (CentralEvents != null) { CentralEvents.Add(new string[] { "exit" }); throw new FormBase.CentralExit(); }
+			// Disposed here, on the UI thread: the finalizer would lay out the form's controls after GDI+ is gone.
+			if (myForm != null) myForm.Dispose();
 			Environment.Exit(1);
 		}
 	}

@@ -125,8 +125,8 @@ namespace Hanbai.Tests
         }
 
         // The checks refuse a code that exists (add mode), an unknown staff code, a rank outside
-        // A-C, a day outside 1-30/99 and a payment month outside 1-3, each with its message where
-        // the item has one; the corrected values pass.
+        // A-C, a day outside 1-30/99 and a payment month outside 1-3, each with its message; the
+        // staff code is then picked from its list, and the corrected values pass.
         [Fact]
         public void 追加_誤りの値を拒否()
         {
@@ -140,10 +140,14 @@ namespace Hanbai.Tests
                     Assert.Equal("既に登録されているコードです。", ui.Text("Tx_Message"));
                     Assert.True(ui.Type("Hd_得意先コード", "CT000002"));
 
-                    // no staff member has the code 0 (the staff screen refuses it)
-                    Assert.False(ui.Type("Tl_担当者コード", "0"));
+                    Assert.False(ui.Type("Tl_担当者コード", "999"));
+                    Assert.Equal("担当者コードが見つかりませんでした。", ui.Text("Tx_Message"));
                     Assert.Equal(string.Empty, ui.Text("Tl_担当者名"));
-                    Assert.True(ui.Type("Tl_担当者コード", "1001"));
+                    // 候補 on 担当者 lists the staff; the picked code and its name come in
+                    ui.Choose("1001");
+                    ui.Click("Cm_SList");
+                    Assert.Equal("1001", ui.Text("Tl_担当者コード"));
+                    Assert.Equal("営業一郎", ui.Text("Tl_担当者名"));
 
                     Assert.False(ui.Type("Tl_ランク", "Z"));
                     Assert.Equal("ランクは 'A', 'B', 'C' のいずれかです。", ui.Text("Tx_Message"));

@@ -201,6 +201,7 @@ namespace TokMasterMntApp
         { 
             WorkBool = bi_得意先コード.TokMasterMnt_得意先コード_Open(this); 
             WorkBool = bi_得意先名称.Open(this); 
+            WorkBool = bi_担当者コード.Open(this); 
             WorkBool = bi_ランク.Open(this); 
             WorkBool = bi_税端数桁区分.Open(this); 
             WorkBool = bi_税端数処理区分.Open(this); 
@@ -229,6 +230,7 @@ namespace TokMasterMntApp
         protected override bool i3(int p1, object p9) 
         { 
             if (Qx == 0) { bi_得意先コード.TokMasterMnt_得意先コード_Response(this, p1); } 
+            else if (Qx == 8) { bi_担当者コード.Response(this, p1); } 
             else if (Qx == 10) { bi_ランク.Response(this, p1); } 
             else if (Qx == 13) { bi_税端数桁区分.Response(this, p1); } 
             else if (Qx == 15) { bi_税端数処理区分.Response(this, p1); } 
@@ -240,6 +242,7 @@ namespace TokMasterMntApp
         protected override object ij() 
         { 
             if (Qx == 0) { return (bi_得意先コード.TokMasterMnt_得意先コード_Slist(this, nm(0))); } 
+            else if (Qx == 8) { return (bi_担当者コード.Slist(this, nm(8))); } 
             else if (Qx == 13) { return (bi_税端数桁区分.Slist(this, nm(13))); } 
             else if (Qx == 15) { return (bi_税端数処理区分.Slist(this, nm(15))); } 
             else if (Qx == 18) { return (bi_支払月区分.Slist(this, nm(18))); } 

@@ -113,7 +113,7 @@ namespace Hanbai.Item
     // 従業員コード
     // 従業員マスタを検索します。
 
-    public class 従業員コード : InteractiveItem
+    public partial class 従業員コード : InteractiveItem
     {
         // 従業員コードがマスタにないエラー番号
 

@@ -26,13 +26,8 @@ namespace Hanbai.Item
 	/// <summary>
 	/// Code input item with its help text, error message and pick list.
 	/// </summary>
-	public class 従業員コード: SyveTec.InteractiveItem
+	public partial class 従業員コード: SyveTec.InteractiveItem
 	{
-		/// <summary>
-		/// Error code for a staff code that has no master record.
-		/// </summary>
-		public const int TAN_CODE_NOT_FOUND = 1030;
-		
 		private 従業員コードSList SlistWindow;
 		public bool Response(FormBase FB, int Cd_Error)
 		{
