@@ -31,9 +31,9 @@ namespace Hanbai.Tests
         }
 
         // Other processes whose command line names exe.
-        static List<Process> Running(string exe) => Process.GetProcesses().Where(p => p.Id != Process.GetCurrentProcess().Id && CmdLine(p).Contains(exe)).ToList();
+        internal static List<Process> Running(string exe) => Process.GetProcesses().Where(p => p.Id != Process.GetCurrentProcess().Id && CmdLine(p).Contains(exe)).ToList();
 
-        static List<Process> Started(string exe) => Running(exe).Where(p => Parent(p) == Process.GetCurrentProcess().Id).ToList();
+        internal static List<Process> Started(string exe) => Running(exe).Where(p => Parent(p) == Process.GetCurrentProcess().Id).ToList();
 
         // The menu in this process: it starts a program from the current folder once, asks before it
         // ends (the other question while a started program runs) and names a missing exe.
@@ -107,7 +107,7 @@ namespace Hanbai.Tests
             }
         }
 
-        static void ClickWindow(string name)
+        internal static void ClickWindow(string name)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
             string id;

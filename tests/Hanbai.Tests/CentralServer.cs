@@ -1,8 +1,10 @@
 namespace Hanbai.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
+    using System.Linq;
     using System.Net.Sockets;
     using System.Threading;
 
@@ -11,6 +13,7 @@ namespace Hanbai.Tests
     public static class CentralServer
     {
         static Process server;
+        static readonly List<string> output = new List<string>();
 
         public static string BinDir
         {
@@ -33,12 +36,25 @@ namespace Hanbai.Tests
                 psi.RedirectStandardInput = true;
                 psi.RedirectStandardOutput = true;
                 server = Process.Start(psi);
-                server.OutputDataReceived += delegate { };
+                server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
                 server.BeginOutputReadLine();
                 for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
                 server.StandardInput.WriteLine("max 9");
                 AppDomain.CurrentDomain.ProcessExit += delegate { if (!server.HasExited) server.Kill(); };
             }
+        }
+
+        // Types a command at the server's console (a server this run started).
+        public static void Command(string line) { server.StandardInput.WriteLine(line); }
+
+        public static int Lines { get { lock (output) return output.Count; } }
+
+        // The first line the server wrote after the first `from` lines that contains text.
+        public static string WaitFor(int from, string text)
+        {
+            for (int i = 0; i < 200; i++, Thread.Sleep(100))
+                lock (output) { string line = output.Skip(from).FirstOrDefault(l => l.Contains(text)); if (line != null) return line; }
+            throw new TimeoutException("CentralMain wrote no line with " + text);
         }
 
         static bool Listening()

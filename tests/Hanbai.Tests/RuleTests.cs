@@ -5,7 +5,7 @@ namespace Hanbai.Tests
     using Xunit;
 
     // The rules the slip entry and the central server rest on: tax rounding, the payment due date and
-    // CentralMain's console commands.
+    // CentralMain's console commands, with kill of a live session.
     public class RuleTests
     {
         static decimal? LineTax(int keta, int shori, string amount)
@@ -72,6 +72,38 @@ namespace Hanbai.Tests
                 Assert.Contains("Kill コマンドのパラメタは､ 識別番号の最大値 3 以下でなければなりません。", output);
                 Assert.Equal(0, p.ExitCode);
             }
+        }
+
+        // With Uriage.exe (its own process) holding a session, `exit` is refused; `kill N` ends the
+        // session, Uriage says so and, after OK, ends.
+        [Fact]
+        public void CentralMainのkillで動作中のプログラムが終わる()
+        {
+            CentralServer.Ensure();
+            UiDriver.Run(() =>
+            {
+                int seen = CentralServer.Lines;
+                ProcessStartInfo si = new ProcessStartInfo("mono", "Uriage.exe") { WorkingDirectory = CentralServer.BinDir, UseShellExecute = false };
+                si.EnvironmentVariables["MONO_WINFORMS_XIM_STYLE"] = "disabled";
+                using (Process local = Process.Start(si))
+                {
+                    try
+                    {
+                        string id = CentralServer.WaitFor(seen, "のセッションを開始しました。(UriageApp.UriageFormBase)").Split(' ')[1];
+                        CentralServer.Command("exit");
+                        CentralServer.WaitFor(seen, "あるので Exit は有効に働きません。");
+                        CentralServer.Command("kill " + id);
+                        CentralServer.WaitFor(seen, "識別番号 " + id + " のセッションを終了しました。");
+                        AppMenuTests.ClickWindow("OK");
+                        Assert.True(local.WaitForExit(20000), "Uriage did not end");
+                        Assert.Equal(1, local.ExitCode);
+                    }
+                    finally
+                    {
+                        if (!local.HasExited) local.Kill();
+                    }
+                }
+            });
         }
     }
 }

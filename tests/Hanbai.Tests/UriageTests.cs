@@ -1,6 +1,7 @@
 namespace Hanbai.Tests
 {
     using System;
+    using System.Linq;
     using System.Windows.Forms;
     using Hanbai;
     using SyveTec;
@@ -121,6 +122,39 @@ namespace Hanbai.Tests
             ui.Answer(DialogResult.OK);
             ui.Click("Cm_SelectCm");
             ui.Until(() => ui.Text("Tx_Mode") == "選択", "select mode");
+        }
+
+        // 操作 → マスタ保守 on the customer code starts TokMasterMnt, on a product code ShoMasterMnt,
+        // from the current folder.
+        [Fact]
+        public void マスタ保守で保守プログラムを起動()
+        {
+            string cwd = Environment.CurrentDirectory;
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = Open())
+                {
+                    MenuItem master = ui.Form.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "マスタ保守(&M)");
+                    try
+                    {
+                        Environment.CurrentDirectory = CentralServer.BinDir;
+                        ui.Enter(ui.Find("Hd_得意先コード"));
+                        Assert.True(master.Enabled);
+                        ui.Click(master);
+                        ui.Until(() => AppMenuTests.Started("TokMasterMnt.exe").Count == 1, "TokMasterMnt to start");
+                        Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+                        ui.Enter(ui.Find("Bd_商品コード_0"));
+                        ui.Click(master);
+                        ui.Until(() => AppMenuTests.Started("ShoMasterMnt.exe").Count == 1, "ShoMasterMnt to start");
+                        Assert.Empty(ui.Unexpected);
+                    }
+                    finally
+                    {
+                        Environment.CurrentDirectory = cwd;
+                        foreach (System.Diagnostics.Process p in AppMenuTests.Started("TokMasterMnt.exe").Concat(AppMenuTests.Started("ShoMasterMnt.exe"))) p.Kill();
+                    }
+                }
+            });
         }
 
         // A new slip: the number from 自動採番マスタ, type 11 売上, today's date, the customer's
