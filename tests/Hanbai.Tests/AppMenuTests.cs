@@ -31,7 +31,7 @@ namespace Hanbai.Tests
         }
 
         // Other processes whose command line names exe.
-        internal static List<Process> Running(string exe) => Process.GetProcesses().Where(p => p.Id != Process.GetCurrentProcess().Id && CmdLine(p).Contains(exe)).ToList();
+        static List<Process> Running(string exe) => Process.GetProcesses().Where(p => p.Id != Process.GetCurrentProcess().Id && CmdLine(p).Contains(exe)).ToList();
 
         internal static List<Process> Started(string exe) => Running(exe).Where(p => Parent(p) == Process.GetCurrentProcess().Id).ToList();
 
