@@ -28,9 +28,11 @@ namespace ServerMain
                 // うまくURLが取得できない。チャネルのURIである必要があるようだ。）
                 registedURLs = httpChannel.GetUrlsForUri(CHANNELS_URI);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                // 何もしない
+                // チャネルが無ければどこからも接続できないので、サーバは起動しない
+                Console.WriteLine("サーバを起動できません。" + e.Message);
+                Environment.Exit(1);
             }
 
             // リモート・オブジェクトの作成
@@ -66,6 +68,7 @@ namespace ServerMain
                     Console.WriteLine("\"Exit\" および \"Kill 識別番号\" というコマンドがあります。");
                 }
                 string command = Console.ReadLine();
+                if (command == null) break;     // 入力が終わればコマンドはもう来ないので終了する
 
                 if (command.ToLower().StartsWith("max ") && command.ToLower().Trim() != "max")
                 {

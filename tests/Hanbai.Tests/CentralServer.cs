@@ -38,10 +38,26 @@ namespace Hanbai.Tests
                 server = Process.Start(psi);
                 server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
                 server.BeginOutputReadLine();
-                for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
+                WaitListening();
                 server.StandardInput.WriteLine("max 9");
                 AppDomain.CurrentDomain.ProcessExit += delegate { if (!server.HasExited) server.Kill(); };
             }
+        }
+
+        // Ends the server this run started (the next Ensure starts another).
+        public static void Stop()
+        {
+            lock (typeof(CentralServer))
+            {
+                if (server == null || server.HasExited) return;
+                server.Kill();
+                server.WaitForExit();
+            }
+        }
+
+        public static void WaitListening()
+        {
+            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
         }
 
         // Types a command at the server's console (a server this run started).

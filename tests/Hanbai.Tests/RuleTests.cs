@@ -4,8 +4,13 @@ namespace Hanbai.Tests
     using AppliTech.WorkFrame;
     using Xunit;
 
+    // The tests that start CentralMain on its port run alone, after the others.
+    [CollectionDefinition("CentralMain", DisableParallelization = true)]
+    public class CentralMainCollection { }
+
     // The rules the slip entry and the central server rest on: tax rounding, the payment due date and
     // CentralMain's console commands, with kill of a live session.
+    [Collection("CentralMain")]
     public class RuleTests
     {
         static decimal? LineTax(int keta, int shori, string amount)
@@ -44,17 +49,31 @@ namespace Hanbai.Tests
             Assert.Equal("    -  -  ", u.支払予定日_DerivedLC("-  -", 20, 2, 10));
         }
 
-        [Fact]
-        public void CentralMainのコマンド()
+        static Process Server()
         {
-            // A second server cannot take the port; its console works all the same.
             ProcessStartInfo psi = new ProcessStartInfo("mono", "CentralMain.exe");
             psi.WorkingDirectory = CentralServer.BinDir;
             psi.UseShellExecute = false;
             psi.RedirectStandardInput = true;
             psi.RedirectStandardOutput = true;
-            using (Process p = Process.Start(psi))
+            return Process.Start(psi);
+        }
+
+        // A server of its own (the test run's is ended first) takes the commands; a second server
+        // cannot take the port and ends with the reason.
+        [Fact]
+        public void CentralMainのコマンド()
+        {
+            CentralServer.Stop();
+            using (Process p = Server())
             {
+                CentralServer.WaitListening();
+                using (Process second = Server())
+                {
+                    Assert.True(second.WaitForExit(20000));
+                    Assert.StartsWith("サーバを起動できません。", second.StandardOutput.ReadToEnd());
+                    Assert.Equal(1, second.ExitCode);
+                }
                 p.StandardInput.WriteLine("kill");
                 p.StandardInput.WriteLine("max 3");
                 p.StandardInput.WriteLine("max 1");
