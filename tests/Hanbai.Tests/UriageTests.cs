@@ -2,6 +2,8 @@ namespace Hanbai.Tests
 {
     using System;
     using System.Linq;
+    using System.Threading;
+    using System.Threading.Tasks;
     using System.Windows.Forms;
     using Hanbai;
     using SyveTec;
@@ -263,6 +265,45 @@ namespace Hanbai.Tests
                 }
             });
             Assert.Equal(9, Lines(number).GetSize());
+        }
+
+        // Another user takes the next number between the numbering's read and its update: the slip
+        // gets the number after it, and 自動採番マスタ holds the number given.
+        [Fact]
+        public void 追加_採番中に他で取られた番号の次を取る()
+        {
+            int before = NextNumber();
+            int number = 0;
+            RDBConnection other = RDBConnection.GetConnection();
+            other.BeginTransaction();
+            other.ExecuteUpdate("UPDATE 自動採番マスタ SET 次番号=? WHERE 採番コード=?", new WrpInteger(before + 1), new WrpInteger(1));
+            // the other user's work ends once the numbering waits for its row
+            Task commit = Task.Run(() =>
+            {
+                for (int i = 0; i < 400 && LockWaits() == 0; i++) Thread.Sleep(50);
+                other.Commit();
+                other.Close();
+            });
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = Open())
+                {
+                    Pass(ui, "Hd_売上伝票番号");
+                    number = int.Parse(ui.Text("Hd_売上伝票番号"));
+                }
+            });
+            commit.Wait();
+            Assert.Equal(before + 2, number);
+            Assert.Equal(number, NextNumber());
+        }
+
+        private int LockWaits()
+        {
+            RDBRowSet rs = db.Connection.ExecuteQuery("SELECT COUNT(*) FROM pg_stat_activity WHERE wait_event_type=? AND datname=current_database()", "Lock");
+            rs.FetchNext();
+            int n = rs.GetInteger(0).IntegerV;
+            rs.Close();
+            return n;
         }
 
         // Execute with a field that must be entered left empty (the slip type and date were skipped

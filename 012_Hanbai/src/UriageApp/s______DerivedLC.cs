@@ -18,7 +18,8 @@ namespace UriageApp
 			if (売上単価 != null) return 売上単価;
 			Common common = (Common)FB.getCommon();
 			if (!common.商品マスタ.FetchQuick(商品コード)) return null;
-			// Throws if ランク is null; an unknown rank gives no price.
+			// A missing or unknown rank gives no price.
+			if (ランク == null) return null;
 			if (ランク.Equals("A")) return common.商品マスタ.Data.Get単価A();
 			if (ランク.Equals("B")) return common.商品マスタ.Data.Get単価B();
 			if (ランク.Equals("C")) return common.商品マスタ.Data.Get単価C();

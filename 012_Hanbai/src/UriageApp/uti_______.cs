@@ -118,14 +118,16 @@ namespace UriageApp {
               NextDenNum = NextDenNum + 1;
               // 採番マスタの次番号をNextDenNumに更新
               String updateQuery = "UPDATE 自動採番マスタ SET 次番号=" + NextDenNum
-                                 + " WHERE 採番コード=1 AND 次番号=" + CurDenNumberV;
-              // The update only takes effect while 次番号 still equals the value read. For example,
-              // reading 100 tries to set 101, and 0 rows updated means the loop runs again. It
-              // tries at most 100 times.
+                                 + " WHERE 採番コード=1 AND 次番号=" + (NextDenNum - 1);
+              // The update only takes effect while 次番号 still equals the number before this try.
+              // For example, reading 100 tries to set 101; 0 rows updated means another user took
+              // 101, so the next try sets 102 where 次番号 is 101. It tries at most 100 times.
               rtnCode = Conn.ExecuteUpdate(updateQuery);
               // 更新失敗時はループ処理
               loopcount = loopcount + 1;
           } while (rtnCode == 0 && loopcount < 100);
+          // 100 回とも更新できなければ採番できていない
+          if (rtnCode == 0) return null;
           return new WrpInteger(NextDenNum);
       }
 	

@@ -9,7 +9,7 @@ namespace Hanbai.Item
 		public int CheckLC( string ランク )
 		{
 			// An empty rank is allowed; only the first character is checked, so "AX" passes.
-			if (ランク.Length == 0) return 0;
+			if (ランク == null || ランク.Length == 0) return 0;
 			char ch = ランク[0];
 			if ( 'A'<=ch && ch<='C' ) return 0;
 			return WRONG_RANK;

@@ -16,8 +16,9 @@ namespace Hanbai.Item
 		public int Check(FormBase fb, WrpInteger 税率コード)
 		{
 			Common common = (Common)fb.getCommon();
-			// Reuses the row already read when its code matches, skipping another lookup; throws
-			// if 税率コード is null.
+			// 未入力のコードはどの税率も指さない
+			if (税率コード == null) return TAX_CODE_NOT_FOUND;
+			// Reuses the row already read when its code matches, skipping another lookup.
 			if (common.税率マスタ.IsReadFromDB() && common.税率マスタ.Data.Get税率コード().IntegerV == 税率コード.IntegerV) return 0;
 			if (common.税率マスタ.FetchQuick(税率コード)) return 0;
 			return TAX_CODE_NOT_FOUND;
