@@ -69,7 +69,7 @@ namespace Hanbai.Tests
             WithForm((ui, form) =>
             {
                 Assert.True(ui.Type("Hd_商品コード", "TS000001"));
-                Assert.True(ui.Type("Tl_商品名称", "テスト追加"));
+                Assert.True(ui.Type("Tl_商品名称", "テスト\"追加\""));
                 Assert.True(ui.Type("Tl_単位", "個"));
                 Assert.True(ui.Type("Tl_税率コード", "1"));
                 Assert.Equal("外税5%", ui.Text("Tl_税率名称"));
@@ -86,7 +86,7 @@ namespace Hanbai.Tests
 
                 商品マスタ m = Fetch("TS000001");
                 Assert.NotNull(m);
-                Assert.Equal("テスト追加", m.Data.Get商品名称());
+                Assert.Equal("テスト\"追加\"", m.Data.Get商品名称());
                 Assert.Equal("個", m.Data.Get単位());
                 Assert.Equal(1, m.Data.Get税率コード().IntegerV);
                 Assert.Equal(1, m.Data.Get数量入力可否区分().IntegerV);
@@ -190,6 +190,20 @@ namespace Hanbai.Tests
                 Assert.Null(Fetch("ZZ999998"));
                 Assert.NotNull(Fetch("ZZ999997"));
             }, "ZZ999997", "ZZ999998");
+        }
+
+        // A product read, given another code and written back with Flush moves to that code.
+        [Fact]
+        public void 読んだ商品のコードを変えてFlushすると移る()
+        {
+            WithForm((ui, form) =>
+            {
+                商品マスタ m = Fetch("ZZ999998");
+                m.Data.Set商品コード("ZZ999997");
+                m.Flush();
+                Assert.Null(Fetch("ZZ999998"));
+                Assert.Equal("商品ZZ999998", Fetch("ZZ999997").Data.Get商品名称());
+            }, "ZZ999998");
         }
 
         [Fact]

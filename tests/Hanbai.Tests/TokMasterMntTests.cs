@@ -226,5 +226,18 @@ namespace Hanbai.Tests
             Assert.Equal("変更後", Fetch("CT000001").Data.Get得意先名称());
             Assert.Null(Fetch("CT000002"));
         }
+
+        // A customer read, given another code and written back with Flush moves to that code.
+        [Fact]
+        public void 読んだ行のコードを変えてFlushすると移る()
+        {
+            db.Connection.ExecuteUpdate("DELETE FROM 得意先マスタ WHERE 得意先コード LIKE ?", "CT%");
+            Seed("CT000001", "移す得意先", "A");
+            得意先マスタ m = Fetch("CT000001");
+            m.Data.Set得意先コード("CT000002");
+            m.Flush();
+            Assert.Null(Fetch("CT000001"));
+            Assert.Equal("移す得意先", Fetch("CT000002").Data.Get得意先名称());
+        }
     }
 }

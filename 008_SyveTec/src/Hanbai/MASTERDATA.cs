@@ -517,8 +517,8 @@ namespace Hanbai
         override public void Flush()
         {
             // A row that was read from the database is written back as a delete and then an
-            // insert, not as an UPDATE. If the code has changed since the read, the delete uses
-            // the new code.
+            // insert, not as an UPDATE. The delete uses the key of the row read, so a changed code
+            // moves the row.
             if (readFromDB)
             {
                 Delete();
@@ -601,9 +601,9 @@ namespace Hanbai
         override public String GetDeleteSQL()
         {
             String SQL;
-            // The delete matches on the current code only, so the row removed is the one whose key
-            // is in Data now.
-            SQL = "DELETE FROM 得意先マスタ WHERE 得意先コード='" + RDBObject.Escape(Data.S_得意先コード) + "'";
+            // The delete matches on the key of the row read (FixPrimaryKey), so the row removed is
+            // the one read even when the code in Data has changed since.
+            SQL = "DELETE FROM 得意先マスタ WHERE 得意先コード='" + RDBObject.Escape((String)PrimaryKey.GetItem(0)) + "'";
             return SQL;
         }
 
@@ -1092,7 +1092,7 @@ namespace Hanbai
         override public String GetDeleteSQL()
         {
             String SQL;
-            SQL = "DELETE FROM 商品マスタ WHERE 商品コード='" + RDBObject.Escape(Data.S_商品コード) + "'";
+            SQL = "DELETE FROM 商品マスタ WHERE 商品コード='" + RDBObject.Escape((String)PrimaryKey.GetItem(0)) + "'";
             return SQL;
         }
 

@@ -252,7 +252,7 @@ namespace Hanbai
         /** GetDeleteSQLの?に順に渡す値を返します。 */
         protected override object[] GetDeleteValues()
         {
-            return new object[] { Data.S_従業員コード };
+            return new object[] { PrimaryKey.GetItem(0) };
         }
 
         /**

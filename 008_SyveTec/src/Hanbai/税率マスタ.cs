@@ -222,7 +222,7 @@ namespace Hanbai
         /** GetDeleteSQLの?に順に渡す値を返します。 */
         protected override object[] GetDeleteValues()
         {
-            return new object[] { Data.S_税率コード };
+            return new object[] { PrimaryKey.GetItem(0) };
         }
 
         /**

@@ -96,8 +96,8 @@ public abstract class DataInputApp : DataApp
 	  return TransferFromDB(fb);
 	}
 	public virtual int Append(FormBase fb){
-	  GetConnection().BeginTransaction();
 	  TransferToDB(fb);
+	  GetConnection().BeginTransaction();
 	  try {
 		MainTable.Insert();
 		if (BodyTable != null)
@@ -126,6 +126,10 @@ public abstract class DataInputApp : DataApp
 		}
 		GetConnection().Rollback();
 		return 0;
+	  } catch (System.Exception ee){
+		fb.MsgBox("データベースへの挿入処理中にエラーが発生しました。" + System.Environment.NewLine + ee.Message, MsgBoxStyle.Exclamation);
+		GetConnection().Rollback();
+		return 0;
 	  }
 
 	  GetConnection().Commit();
@@ -142,8 +146,8 @@ public abstract class DataInputApp : DataApp
 	}
 	
 	public virtual int Update(FormBase fb){
-	  GetConnection().BeginTransaction();
 	  TransferToDB(fb);
+	  GetConnection().BeginTransaction();
 	  try {
 		MainTable.Update();
 

@@ -60,6 +60,7 @@ namespace SyveTec {
 			// Modal: returns only after the dialog closes. CloseButton carries
 			// DialogResult.Cancel, so pressing it closes the form.
 			formInstance.ShowDialog();
+			formInstance.Dispose();
 		}
 
 		/// <summary>

@@ -37,7 +37,7 @@ public class RDBConnection
 			builder.Append("Data Source=" + DataSource + ";");
 
 			string __SSPI = GetSetting(prefix + "IntegratedSecurity");
-			bool useIntegracedSecurity = bool.Parse(__SSPI);
+			bool useIntegracedSecurity = __SSPI.Length > 0 && bool.Parse(__SSPI);
 
 			// OLEDBドライバのIntegrated Security設定
 			if (useIntegracedSecurity){
@@ -96,6 +96,7 @@ public class RDBConnection
 	public RDBRowSet ExecuteQuery(string sql, params object[] values){
 	  OleDbCommand cmd = new OleDbCommand(sql,_Connection);
 	  foreach (object val in values) cmd.Parameters.AddWithValue("?", ToParameterValue(val));
+	  cmd.Transaction = _Transaction;
 	  return new RDBRowSet(cmd.ExecuteReader());
 	}
 

@@ -71,7 +71,6 @@ public abstract class RDBObject
 	  StringBuilder sb = new StringBuilder(len*2);
 	  for (int i=0; i<len; i++){
 		char c = str[i];
-		if (c == '"') sb.Append("\\");
 		if (c == '\'') sb.Append('\'');
 		sb.Append(c);
 	  }
