@@ -5,6 +5,7 @@ namespace Hanbai.Tests
     using System.Diagnostics;
     using System.IO;
     using System.Linq;
+    using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Threading.Tasks;
@@ -35,8 +36,9 @@ namespace Hanbai.Tests
 
         internal static List<Process> Started(string exe) => Running(exe).Where(p => Parent(p) == Process.GetCurrentProcess().Id).ToList();
 
-        // The menu in this process: it starts a program from the current folder once, asks before it
-        // ends (the other question while a started program runs) and names a missing exe.
+        // The menu in this process: it starts a program from its own folder (not the current one) once,
+        // asks before it ends (the other question while a started program runs) and names a missing
+        // exe.
         [Fact]
         public void MenuStartsProgramsOnceAndAsksBeforeEnding()
         {
@@ -46,6 +48,7 @@ namespace Hanbai.Tests
             Assert.Empty(Running("ShoMasterMnt.exe"));
             string cwd = Environment.CurrentDirectory;
             string empty = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            FieldInfo sufix = typeof(Fr_AppMenu).Assembly.GetType("SyveTec.AppLauncher").GetField("__MySufix", BindingFlags.NonPublic | BindingFlags.Static);
             try
             {
                 UiDriver.Run(() =>
@@ -56,7 +59,7 @@ namespace Hanbai.Tests
                         Assert.Equal(0, ui.Form.Left);
                         Assert.Equal(Screen.FromControl(ui.Form).WorkingArea.Bottom, ui.Form.Bottom);
 
-                        Environment.CurrentDirectory = Bin();
+                        Environment.CurrentDirectory = empty;
                         ui.Click("CM_ShoMasterMnt");
                         ui.Until(() => Started("ShoMasterMnt.exe").Count == 1, "ShoMasterMnt to start");
                         ui.Click("CM_ShoMasterMnt");
@@ -72,10 +75,11 @@ namespace Hanbai.Tests
                         ui.Click("CM_EndCm");
                         Assert.Equal("終了します。", ui.LastMessage);
 
-                        Environment.CurrentDirectory = empty;
+                        // as the two-piece menu (suffix Lcl) it looks for UriageLcl.exe, which is not built
+                        sufix.SetValue(null, "Lcl");
                         ui.Answer(DialogResult.OK);
                         ui.Click("CM_Uriage");
-                        Assert.Equal("指定された実行ファイルが見つかりません。" + Environment.NewLine + "Uriage.exe", ui.LastMessage);
+                        Assert.Equal("指定された実行ファイルが見つかりません。" + Environment.NewLine + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UriageLcl.exe"), ui.LastMessage);
                         Assert.Empty(ui.Unexpected);
                     }
                 });
@@ -83,6 +87,7 @@ namespace Hanbai.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
+                sufix.SetValue(null, null);
                 foreach (Process p in Started("ShoMasterMnt.exe")) p.Kill();
                 Directory.Delete(empty);
             }

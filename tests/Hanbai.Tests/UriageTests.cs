@@ -127,7 +127,7 @@ namespace Hanbai.Tests
         }
 
         // 操作 → マスタ保守 on the customer code starts TokMasterMnt, on a product code ShoMasterMnt,
-        // from the current folder.
+        // from the program's folder whatever the current folder.
         [Fact]
         public void マスタ保守で保守プログラムを起動()
         {
@@ -139,7 +139,7 @@ namespace Hanbai.Tests
                     MenuItem master = ui.Form.Menu.MenuItems.Cast<MenuItem>().SelectMany(m => m.MenuItems.Cast<MenuItem>()).First(m => m.Text == "マスタ保守(&M)");
                     try
                     {
-                        Environment.CurrentDirectory = CentralServer.BinDir;
+                        Environment.CurrentDirectory = System.IO.Path.GetTempPath();
                         ui.Enter(ui.Find("Hd_得意先コード"));
                         Assert.True(master.Enabled);
                         ui.Click(master);

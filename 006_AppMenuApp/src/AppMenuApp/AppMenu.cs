@@ -142,7 +142,9 @@ namespace AppMenuApp
 			if (newProcess != null)
 			{
 				_Processes[AppName] = newProcess;
-				// Events must be enabled, or Exited never fires and the entry stays in the table.
+				// Events must be enabled, or Exited never fires and the entry stays in the table. Exited
+				// runs on the menu's thread, the one that uses the table.
+				newProcess.SynchronizingObject = FB.myForm;
 				newProcess.EnableRaisingEvents = true;
 				newProcess.Exited += new EventHandler(ProcessExited);
 			}

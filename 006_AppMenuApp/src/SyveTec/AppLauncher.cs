@@ -56,9 +56,8 @@ namespace SyveTec
 			// アプリケーションのフルパスはサフィックスにマッチする名前をもつ
 			// 実行ファイルを探すこと。
 			string AppFullName = AppName + AppLauncher.GetSufix();
-			// The path is relative, so it resolves against the current working directory, not the
-			// menu's folder.
-			string AppFullPath = AppFullName + ".exe";
+			// The program is looked up in this program's folder, whatever the working directory.
+			string AppFullPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppFullName + ".exe");
 			if (!(File.Exists(AppFullPath)))
 			{
 				FB.MsgBox("指定された実行ファイルが見つかりません。" + Environment.NewLine + AppFullPath,

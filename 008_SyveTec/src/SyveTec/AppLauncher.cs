@@ -74,8 +74,8 @@ namespace SyveTec {
 		/// <param name="AppName">アプリケーション名</param>
 		public static Process Launch(string AppName,FormBase FB) {
 			string newAppName=AppName+GetSufix();
-			// A relative name, resolved against the current working directory.
-			string commandLine= newAppName+ ".exe";
+			// Looked up in this program's folder, whatever the working directory.
+			string commandLine= System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, newAppName+ ".exe");
 			if(!System.IO.File.Exists(commandLine)){
 				FB.MsgBox("指定された実行ファイルが見つかりません。"+System.Environment.NewLine+commandLine, MsgBoxStyle.Critical, "アプリケーション起動");
 				return null;
