@@ -30,18 +30,24 @@ namespace Hanbai.Tests
             lock (typeof(CentralServer))
             {
                 if (Listening()) return;
-                ProcessStartInfo psi = new ProcessStartInfo("mono", "CentralMain.exe");
-                psi.WorkingDirectory = BinDir;
-                psi.UseShellExecute = false;
-                psi.RedirectStandardInput = true;
-                psi.RedirectStandardOutput = true;
-                server = Process.Start(psi);
+                server = Start();
                 server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
                 server.BeginOutputReadLine();
                 WaitListening();
                 server.StandardInput.WriteLine("max 9");
                 AppDomain.CurrentDomain.ProcessExit += delegate { if (!server.HasExited) server.Kill(); };
             }
+        }
+
+        // A CentralMain of bin/ with its console (input and output) redirected.
+        public static Process Start()
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "CentralMain.exe");
+            psi.WorkingDirectory = BinDir;
+            psi.UseShellExecute = false;
+            psi.RedirectStandardInput = true;
+            psi.RedirectStandardOutput = true;
+            return Process.Start(psi);
         }
 
         // Ends the server this run started (the next Ensure starts another).

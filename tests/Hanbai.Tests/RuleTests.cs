@@ -49,26 +49,16 @@ namespace Hanbai.Tests
             Assert.Equal("    -  -  ", u.支払予定日_DerivedLC("-  -", 20, 2, 10));
         }
 
-        static Process Server()
-        {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "CentralMain.exe");
-            psi.WorkingDirectory = CentralServer.BinDir;
-            psi.UseShellExecute = false;
-            psi.RedirectStandardInput = true;
-            psi.RedirectStandardOutput = true;
-            return Process.Start(psi);
-        }
-
         // A server of its own (the test run's is ended first) takes the commands; a second server
         // cannot take the port and ends with the reason.
         [Fact]
         public void CentralMainのコマンド()
         {
             CentralServer.Stop();
-            using (Process p = Server())
+            using (Process p = CentralServer.Start())
             {
                 CentralServer.WaitListening();
-                using (Process second = Server())
+                using (Process second = CentralServer.Start())
                 {
                     Assert.True(second.WaitForExit(20000));
                     Assert.StartsWith("サーバを起動できません。", second.StandardOutput.ReadToEnd());
