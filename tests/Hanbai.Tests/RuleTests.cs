@@ -4,13 +4,8 @@ namespace Hanbai.Tests
     using AppliTech.WorkFrame;
     using Xunit;
 
-    // The tests that start CentralMain on its port run alone, after the others.
-    [CollectionDefinition("CentralMain", DisableParallelization = true)]
-    public class CentralMainCollection { }
-
     // The rules the slip entry and the central server rest on: tax rounding, the payment due date and
     // CentralMain's console commands, with kill of a live session.
-    [Collection("CentralMain")]
     public class RuleTests
     {
         static decimal? LineTax(int keta, int shori, string amount)
