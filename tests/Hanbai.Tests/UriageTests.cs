@@ -75,6 +75,17 @@ namespace Hanbai.Tests
             Assert.True(ui.Leave(c), name);
         }
 
+        // Takes the new slip's number, type and date as given and enters customer UT000001; returns the number.
+        private static int EnterHead(UiDriver ui)
+        {
+            Pass(ui, "Hd_売上伝票番号");
+            int number = int.Parse(ui.Text("Hd_売上伝票番号"));
+            Pass(ui, "Hd_伝票区分");
+            Pass(ui, "Hd_伝票日付");
+            Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+            return number;
+        }
+
         // A slip of UT000001 dated 2006-03-06 with lines of UT100001 (quantity, price B 110).
         private void Seed(int number, params int[] quantities)
         {
@@ -244,11 +255,7 @@ namespace Hanbai.Tests
             {
                 using (UiDriver ui = Open())
                 {
-                    Pass(ui, "Hd_売上伝票番号");
-                    number = int.Parse(ui.Text("Hd_売上伝票番号"));
-                    Pass(ui, "Hd_伝票区分");
-                    Pass(ui, "Hd_伝票日付");
-                    Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+                    number = EnterHead(ui);
                     for (int i = 0; i < 9; i++)
                     {
                         int row = Math.Min(i, 7);
@@ -365,11 +372,7 @@ namespace Hanbai.Tests
             {
                 using (UiDriver ui = Open())
                 {
-                    Pass(ui, "Hd_売上伝票番号");
-                    number = int.Parse(ui.Text("Hd_売上伝票番号"));
-                    Pass(ui, "Hd_伝票区分");
-                    Pass(ui, "Hd_伝票日付");
-                    Assert.True(ui.Type("Hd_得意先コード", "UT000001"));
+                    number = EnterHead(ui);
                     Assert.True(ui.Type("Bd_商品コード_0", "UT100002"));
                     Assert.Equal("送料", ui.Text("Bd_商品名称_0"));
                     Assert.True(((TextBox)ui.Find("Bd_売上数量_0")).ReadOnly);
