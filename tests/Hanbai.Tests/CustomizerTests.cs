@@ -19,7 +19,7 @@ namespace Hanbai.Tests
         [Fact]
         public void InstallRewritesEveryListedFile()
         {
-            string source = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "..", "002_Customizer", "src", "Installer2.cs");
+            string source = Path.Combine(Path.GetDirectoryName(ThisFile()), "..", "..", "Customizer", "src", "Customizer", "Installer2.cs");
             string[] names = Regex.Matches(File.ReadAllText(source), @"changer\.Change\(""([^""]+)""\)")
                 .Cast<Match>().Select(m => m.Groups[1].Value.Replace(@"\\", @"\")).ToArray();
             string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
