@@ -4,58 +4,6 @@ using SyveTec;
 
 namespace Hanbai.Item
 {
-	public class 税端数処理区分名称
-	{
-		/// <summary>
-		/// Maps a tax rounding code to its display name. Codes outside 1-3, including 0, give an
-		/// empty string rather than an error.
-		/// </summary>
-		public string DerivedLC(int 税端数処理区分)
-		{
-            switch( 税端数処理区分 )
-            {
-                case 1:
-                    return "切り捨て";
-                case 2:
-                    return "四捨五入";
-                case 3:
-                    return "切り上げ";
-                default:
-                    return string.Empty;
-            }
-		}
-
-	}
-
-
-
-
-
-    public class 税端数桁区分名称
-    {
-        /// <summary>
-        /// Maps a rounding unit code to its display name, for example 2 gives "10円未満". Any other
-        /// code gives an empty string.
-        /// </summary>
-        public string DerivedLC(int 税端数桁区分)
-        {
-            switch( 税端数桁区分 )
-            {
-                case 1:
-                    return "1円未満";
-                case 2:
-                    return "10円未満";
-                case 3:
-                    return "100円未満";
-                default:
-                    return string.Empty;
-            }
-        }
-
-    }
-
-
-
     public partial class 支払月区分 : SyveTec.InteractiveItem
     {
         public const int 当月 = 1;

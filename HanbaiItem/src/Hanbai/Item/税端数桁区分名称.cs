@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using AppliTech.WorkFrame;
+using SyveTec;
+
+namespace Hanbai.Item
+{
+    public class 税端数桁区分名称
+    {
+        /// <summary>
+        /// Maps a rounding unit code to its display name, for example 2 gives "10円未満". Any other
+        /// code gives an empty string.
+        /// </summary>
+        public string DerivedLC(int 税端数桁区分)
+        {
+            switch( 税端数桁区分 )
+            {
+                case 1:
+                    return "1円未満";
+                case 2:
+                    return "10円未満";
+                case 3:
+                    return "100円未満";
+                default:
+                    return string.Empty;
+            }
+        }
+
+    }
+}
