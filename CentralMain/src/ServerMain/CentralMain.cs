@@ -13,7 +13,7 @@ namespace ServerMain
 
         public static void Main()
         {
-            string[] registedURLs = null;
+            string[] registeredUrls = null;
 
             try
             {
@@ -24,9 +24,9 @@ namespace ServerMain
                 // チャネルをチャネルサービスに登録
                 ChannelServices.RegisterChannel(httpChannel, false);
 
-                // 待ち受けURLのリストを得る（.GETUrlsForUri の引数には普通 “/” を指定するが、それでは
+                // 待ち受けURLのリストを得る（.GetUrlsForUri の引数には普通 “/” を指定するが、それでは
                 // うまくURLが取得できない。チャネルのURIである必要があるようだ。）
-                registedURLs = httpChannel.GetUrlsForUri(CHANNELS_URI);
+                registeredUrls = httpChannel.GetUrlsForUri(CHANNELS_URI);
             }
             catch (Exception e)
             {
@@ -43,9 +43,9 @@ namespace ServerMain
 
             // サーバ初期化完了メッセージの表示
             Console.WriteLine("◎ サーバが起動されました。(" + DateTime.Now.ToString("yyyy年MM月dd日HH時mm分ss秒") + ")");
-            if (registedURLs != null && registedURLs.Length > 0)
+            if (registeredUrls != null && registeredUrls.Length > 0)
             {
-                foreach (string url in registedURLs)
+                foreach (string url in registeredUrls)
                 {
                     Console.ForegroundColor = ConsoleColor.Green;
                     Console.Write(url);
