@@ -72,7 +72,7 @@ namespace ServerMain
 
                 if (command.ToLower().StartsWith("max ") && command.ToLower().Trim() != "max")
                 {
-                    string temp = Mid2(command, 5).Trim();
+                    string temp = Mid(command, 5).Trim();
                     if (temp.Length == 1 && temp.CompareTo("0") >= 0 && temp.CompareTo("9") <= 0)
                     {
                         int goalActiveMax = int.Parse(temp);
@@ -104,7 +104,7 @@ namespace ServerMain
                         Console.WriteLine("アクティブなセッションが " + clientActiveCount.ToString() + " 個あるので Exit は有効に働きません。");
                     }
                 }
-                else if (ActiveMax == 0 && command.ToLower().StartsWith("kill") && (Mid2(command, 5).Trim() == "" || Mid2(command, 6).Trim() == "0"))
+                else if (ActiveMax == 0 && command.ToLower().StartsWith("kill") && (Mid(command, 5).Trim() == "" || Mid(command, 6).Trim() == "0"))
                 {
                     if (remoteObject.IsActive(0))
                     {
@@ -117,7 +117,7 @@ namespace ServerMain
                 }
                 else if (ActiveMax > 0 && command.ToLower().StartsWith("kill ") && command.ToLower().Trim() != "kill")
                 {
-                    string temp = Mid2(command, 6).Trim();
+                    string temp = Mid(command, 6).Trim();
                     if (temp.Length == 1 && temp.CompareTo("0") >= 0 && temp.CompareTo("9") <= 0)
                     {
                         int goalActiveIndex = int.Parse(temp);
@@ -152,7 +152,7 @@ namespace ServerMain
         /*=======================================================================================================================
         === Mid 関数 ==========================================================================================================
         =======================================================================================================================*/
-        internal static string Mid2(string pm_String, int pm_Pos)
+        internal static string Mid(string pm_String, int pm_Pos)
         {
             if (pm_Pos > pm_String.Length)
             {
