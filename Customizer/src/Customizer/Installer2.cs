@@ -16,10 +16,8 @@ namespace Customizer
     [RunInstaller(true)]
     public class Installer2 : Installer
     {
-        // Fields
         private IContainer components;
 
-        // Methods
         [DebuggerNonUserCode]
         protected override void Dispose(bool disposing)
         {

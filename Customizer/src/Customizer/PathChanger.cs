@@ -5,12 +5,10 @@ namespace Customizer
 
     public class PathChanger
     {
-        // Properties
         public string RootPath { get; set; }
         public string OldPath { get; set; }
         public string NewPath { get; set; }
 
-        // Methods
         public void Change(string relativePath)
         {
             // RootPath ends with a separator, so the name is joined as it is; a missing file throws.
