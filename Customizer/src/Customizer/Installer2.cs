@@ -46,11 +46,10 @@ namespace Customizer
             base.Install(stateSaver);
             try
             {
-                PathChanger changer;
                 // Supplied by the setup project's custom action data; a missing parameter leaves
                 // this null and the Substring below throws into the catch block.
                 string rootPath = Context.Parameters["targetdir"];
-                changer = new PathChanger();
+                PathChanger changer = new PathChanger();
                 changer.RootPath = rootPath;
                 // Literal folder the files were authored under; every occurrence in the listed
                 // files is rewritten, so it must match their contents exactly, including case if
@@ -113,13 +112,12 @@ namespace Customizer
             catch (Exception exception)
             {
                 ProjectData.SetProjectError(exception);
-                Exception error = exception;
                 // Shows the full exception text so the installing user sees the cause before setup
                 // rolls back.
-                MessageBox.Show(error.ToString(), "インストール エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(exception.ToString(), "インストール エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 // Rethrowing makes the installer fail and roll back; rethrowing the variable
                 // resets the stack trace, but the dialog above already showed the original one.
-                throw error;
+                throw exception;
             }
         }
     }
