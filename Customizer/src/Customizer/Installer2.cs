@@ -57,9 +57,8 @@ namespace Customizer
                 changer.OldPath = @"C:\devel\Hanbai8nCs";
                 // Drops the last character of the install folder, which is expected to be a
                 // trailing backslash, so replacement text joins like the old path. A one-character
-                // folder gives an empty path; an empty or missing value throws, and checked
-                // arithmetic keeps the length from underflowing silently.
-                changer.NewPath = rootPath.Substring(0, checked(rootPath.Length - 1));
+                // folder gives an empty path; an empty or missing value throws.
+                changer.NewPath = rootPath.Substring(0, rootPath.Length - 1);
                 // Each name is relative to RootPath; any one failing stops the rest, leaving
                 // earlier files already rewritten.
                 changer.Change("To1Piece.bat");
