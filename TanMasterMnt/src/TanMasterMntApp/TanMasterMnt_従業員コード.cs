@@ -100,22 +100,19 @@ namespace TanMasterMntApp
 		
 		public bool TanMasterMnt_従業員コード_Help(AppliTech.WorkFrame.FormBase FB)
 		{
-			bool _Ans = Help(FB);
-			return _Ans;
+			return Help(FB);
 		}
 		
 		public string TanMasterMnt_従業員コード_Prompt(AppliTech.WorkFrame.FormBase FB)
 		{
-			string _Ans = Prompt(FB);
-			return _Ans;
+			return Prompt(FB);
 		}
 		
 		public WrpInteger TanMasterMnt_従業員コード_Slist(FormBase FB, System.Windows.Forms.Control CT_従業員コード)
 		{
-			AbstractSListBox2 _SlistObj = SlistObject(FB, CT_従業員コード);
 			// The selected value is read as an integer; 4 matches the 4-character width of the
 			// code field.
-			return _SlistObj.GetSelectedAsInteger(4);
+			return SlistObject(FB, CT_従業員コード).GetSelectedAsInteger(4);
 		}
 		
 		/// <summary>
