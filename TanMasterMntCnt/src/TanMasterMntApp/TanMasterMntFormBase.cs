@@ -105,7 +105,7 @@ namespace TanMasterMntApp
                 bl = "-D";
                 MainFormFile = "FR_TANMASTERMNT.CS";
                 n2(aeBase.COLOR_BrightON, aeBase.COLOR_Incomplete, aeBase.COLOR_CheckError, aeBase.COLOR_RelCheck, aeBase.COLOR_Checked, aeBase.COLOR_Indicator, aeBase.COLOR_NormalBack, aeBase.COLOR_PromptStatus, aeBase.COLOR_ErrorStatus);
-                BinaryReader br = new System.IO.BinaryReader(pm_stream);
+                BinaryReader br = new BinaryReader(pm_stream);
                 if (!DeSerializeString(br).Equals("2006年03月06日20時51分26秒") || n1() != "V8.60.25")
                     return "バージョンレベルなどが異なるので､ プログラムの再合成とビルドが必要です。";
                 n9("TanMasterMnt");
@@ -120,8 +120,7 @@ namespace TanMasterMntApp
                 int iTL = 0;
                 while (i < iFieldDef)
                 {
-                    string sField;
-                    sField = asDef[i].Trim() + ' ';
+                    string sField = asDef[i].Trim() + ' ';
                     i += 1;
                     switch (sField.Substring(0, 3).ToUpper())
                     {
