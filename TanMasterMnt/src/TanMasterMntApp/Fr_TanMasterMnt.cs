@@ -233,10 +233,9 @@ namespace TanMasterMntApp
                 if (parentFB != null) FormBaseOfCaller = parentFB.baseFB.CurrentFormBase;
                 if (fB != null) fB.baseFB.CurrentFormBaseId = fB.FormBaseId;
                 if (fB != null) fB.baseFB.CurrentFormBase = fB;
-                DialogResult dR;
                 // Blocks until the dialog closes; the restore below only runs on a normal return,
                 // not if this throws.
-                dR = base.ShowDialog();
+                DialogResult dR = base.ShowDialog();
                 fB.baseFB.CurrentFormBaseId = this.FormBaseIdOfCaller;
                 fB.baseFB.CurrentFormBase = this.FormBaseOfCaller;
                 return dR; 
@@ -257,8 +256,7 @@ namespace TanMasterMntApp
                 if (parentFB != null) FormBaseOfCaller = parentFB.baseFB.CurrentFormBase;
                 if (fB != null) fB.baseFB.CurrentFormBaseId = fB.FormBaseId;
                 if (fB != null) fB.baseFB.CurrentFormBase = fB;
-                DialogResult dR;
-                dR = base.ShowDialog(owner);
+                DialogResult dR = base.ShowDialog(owner);
                 fB.baseFB.CurrentFormBaseId = this.FormBaseIdOfCaller;
                 fB.baseFB.CurrentFormBase = this.FormBaseOfCaller;
                 return dR;
