@@ -362,7 +362,7 @@ namespace TanMasterMntApp
         Mn_NextCm.Enabled = ((pm_MenuTitleEnables & 1) > 0 && Cm_NextCm.Enabled);
         Mn_Prev.Enabled = ((pm_MenuTitleEnables & 1) > 0 && Cm_Prev.Enabled);
         Mn_Last.Enabled = ((pm_MenuTitleEnables & 1) > 0 && Cm_Last.Enabled);
-        Mn_AppendC.Enabled = pm_Mode != 1 && Cm_AppendC.Enabled;                           
+        Mn_AppendC.Enabled = pm_Mode != FormBase.MODE_ADD && Cm_AppendC.Enabled;                           
         Mn_SelectCm.Enabled = pm_Mode != 2 && Cm_SelectCm.Enabled;                         
         Mn_Indicate.Enabled = pm_Mode == 4 && Cm_Indicate.Enabled;
         Mn_UpdateC.Enabled = pm_Mode == 3 && Cm_UpdateC.Enabled;
