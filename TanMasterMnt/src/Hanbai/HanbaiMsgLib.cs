@@ -43,22 +43,22 @@ namespace Hanbai
 			{
 				// Returning true cancels the action when the user does not press OK.
 				// DefaultButton2 puts focus on Cancel for the commit steps.
-				if (fB.MsgBox(fB.myForm, (Strings.Replace("データを確定してデータベースに新規登録します。", "\t", "　")), (MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2), fB.MyTitle) != MsgBoxResult.Ok)
+				if (fB.MsgBox(fB.myForm, Strings.Replace("データを確定してデータベースに新規登録します。", "\t", "　"), MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, fB.MyTitle) != MsgBoxResult.Ok)
 				{ return true; }
 			}
             else if (MsgCode == "APPENDC")
             {
-                if (fB.MsgBox(fB.myForm, (Strings.Replace("追加モードに移行します。", "\t", "　")), (MsgBoxStyle.OkCancel | MsgBoxStyle.Information), fB.MyTitle) != MsgBoxResult.Ok)
+                if (fB.MsgBox(fB.myForm, Strings.Replace("追加モードに移行します。", "\t", "　"), MsgBoxStyle.OkCancel | MsgBoxStyle.Information, fB.MyTitle) != MsgBoxResult.Ok)
                 { return true; }
             }
 			else if (MsgCode == "DELETECM")
 			{
-				if (fB.MsgBox(fB.myForm, (Strings.Replace("表示中のデータをデータベースから削除します。", "\t", "　")), (MsgBoxStyle.OkCancel | MsgBoxStyle.Information), fB.MyTitle) != MsgBoxResult.Ok)
+				if (fB.MsgBox(fB.myForm, Strings.Replace("表示中のデータをデータベースから削除します。", "\t", "　"), MsgBoxStyle.OkCancel | MsgBoxStyle.Information, fB.MyTitle) != MsgBoxResult.Ok)
 				{ return true; }
 			}
 			else if (MsgCode == "UPDATE")
 			{
-				if (fB.MsgBox(fB.myForm, (Strings.Replace("データを確定してデータベースを更新します。", "\t", "　")), (MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2), fB.MyTitle) != MsgBoxResult.Ok)
+				if (fB.MsgBox(fB.myForm, Strings.Replace("データを確定してデータベースを更新します。", "\t", "　"), MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, fB.MyTitle) != MsgBoxResult.Ok)
 				{ return true; }
 			}
 			else if (MsgCode.Equals("ENDCM") && fB.myForm.Name.ToLower().StartsWith("fr_appmenu")) { return false; }
