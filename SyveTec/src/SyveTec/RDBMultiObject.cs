@@ -39,10 +39,10 @@ namespace SyveTec
         {
             // Each row runs as its own statement, so a failure on a later index leaves the earlier
             // rows already inserted unless the connection holds a transaction.
-            for(int tayoka=0;tayoka<GetSize();tayoka++)
+            for(int i=0;i<GetSize();i++)
             {
-                String sql = GetInsertSQL(tayoka);
-                int Cnt = connection.ExecuteUpdate(sql, GetInsertValues(tayoka));
+                String sql = GetInsertSQL(i);
+                int Cnt = connection.ExecuteUpdate(sql, GetInsertValues(i));
 
                 // A statement that affects no row is treated as a failed insert and stops the loop
                 // at that index.
