@@ -14,12 +14,11 @@ namespace Hanbai
 		protected abstract string Getランク();
 
 		public bool Help(FormBase FB) {
-			// FB must be a DriverSuper, or the cast throws.
-			HelpWindow.ShowPage((((DriverSuper)FB).myForm),GetHelpMessages());
+			HelpWindow.ShowPage(FB.myForm,GetHelpMessages());
 			return true;
 		}
 		public string Prompt(FormBase FB){
-			HelpWindow.ShiftPage((((DriverSuper)FB).myForm),GetHelpMessages());
+			HelpWindow.ShiftPage(FB.myForm,GetHelpMessages());
 			return GetPromptMessage();
 		}
 		private string[] GetHelpMessages(){

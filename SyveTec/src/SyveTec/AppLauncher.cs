@@ -47,7 +47,7 @@ namespace SyveTec {
 			String path = Application.ExecutablePath;
 			string AppName = System.IO.Path.GetFileNameWithoutExtension(path);
 
-			Process[] procs = ((FormLocalOrOp)FB).GetProcesses(AppName);
+			Process[] procs = FB.GetProcesses(AppName);
 			// Only this process is running, so it keeps going; with none found, the loop below
 			// also does nothing.
 			if(procs.Length == 1){
@@ -61,7 +61,7 @@ namespace SyveTec {
 				if(myId != procs[i].Id){
 					IntPtr ptr = procs[i].MainWindowHandle;
 					SetForegroundWindow(ptr);
-					((FormLocalOrOp)FB).EmergencyExit();
+					FB.EmergencyExit();
 					break;				
 				}
 			}
@@ -81,7 +81,7 @@ namespace SyveTec {
 				return null;
 			}
 
-			Process[] procs = ((FormLocalOrOp)FB).GetProcesses(newAppName);
+			Process[] procs = FB.GetProcesses(newAppName);
 			Process newProcess;
 			// Starts a new process only when none has this name; otherwise it brings the first one
 			// forward and returns it.

@@ -25,19 +25,19 @@ namespace SyveTec
 
 		public void DisplayMessage(FormBase FB, string Message)
 		{
-			((DriverSuper)FB).StatusOut(Message, Color.Red);
+			FB.StatusOut(Message, Color.Red);
 		}
 
 		public bool Help(FormBase FB)
 		{
-			HelpWindow.ShowPage(((DriverSuper)FB).myForm, GetHelpMessages(FB));
+			HelpWindow.ShowPage(FB.myForm, GetHelpMessages(FB));
 			return true;
 		}
 
 		public string Prompt(FormBase FB)
 		{
 			string[] lines = GetHelpMessages(FB);
-			HelpWindow.ShiftPage(((DriverSuper)FB).myForm, lines);
+			HelpWindow.ShiftPage(FB.myForm, lines);
 			return lines[0];
 		}
 
