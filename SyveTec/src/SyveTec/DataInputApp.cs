@@ -19,13 +19,13 @@ public abstract class DataInputApp : DataApp
 	
 	protected bool RequireToRefreshList;
 
-	private static readonly System.Drawing.Color AppendBackground = System.Drawing.Color.FromArgb((int)(240), (int)(240), (int)(240));
+	private static readonly System.Drawing.Color AppendBackground = System.Drawing.Color.FromArgb(240, 240, 240);
 
-	private static readonly System.Drawing.Color SelectBackground = System.Drawing.Color.FromArgb((int)(200), (int)(200), (int)(240));
+	private static readonly System.Drawing.Color SelectBackground = System.Drawing.Color.FromArgb(200, 200, 240);
 
-	private static readonly System.Drawing.Color UpdateBackground = System.Drawing.Color.FromArgb((int)(240), (int)(240), (int)(200));
+	private static readonly System.Drawing.Color UpdateBackground = System.Drawing.Color.FromArgb(240, 240, 200);
 
-	private static readonly System.Drawing.Color IndicateBackground = System.Drawing.Color.FromArgb((int)(220), (int)(220), (int)(220));
+	private static readonly System.Drawing.Color IndicateBackground = System.Drawing.Color.FromArgb(220, 220, 220);
 
 	public virtual bool CloseBLcl(){
 	  RDBConnection con = GetConnection();
