@@ -21,14 +21,14 @@ namespace SyveTec
 
 		public int CheckLC(WrpInteger di_this)
 		{
-			// A missing value is not an error; 0 means the check passed.
-			if (di_this == null) return 0;
+			// A missing value is not an error.
+			if (di_this == null) return CheckOK;
 
 			int val = di_this.IntegerV;
 			// The sentinel 99 is accepted here, before the range test would reject it.
-			if (val == MATSUBI) return 0;
+			if (val == MATSUBI) return CheckOK;
 
-			if (0 < val && val < 31) return 0;
+			if (0 < val && val < 31) return CheckOK;
 
 			return WRONG_HINICHI;
 		}
