@@ -82,12 +82,10 @@ namespace SyveTec {
 			}
 
 			Process[] procs = FB.GetProcesses(newAppName);
-			Process newProcess;
 			// Starts a new process only when none has this name; otherwise it brings the first one
 			// forward and returns it.
 			if(procs.Length == 0){
-				newProcess = Process.Start(commandLine);
-				return newProcess;
+				return Process.Start(commandLine);
 			}
 			IntPtr ptr = procs[0].MainWindowHandle;
 			SetForegroundWindow(ptr);
