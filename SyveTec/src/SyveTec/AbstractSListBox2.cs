@@ -22,7 +22,7 @@ public abstract class AbstractSListBox2 : Form
 	{
 	  if (disposing)
 	  {
-		if ((components != null))
+		if (components != null)
 		{
 		  components.Dispose();
 		}
