@@ -10,7 +10,7 @@ namespace Hanbai.Item
 
 		public string Derived(AppliTech.WorkFrame.FormBase FB, string 商品コード)
 		{
-			Common c = (Common)((AppliTech.WorkFrame.FormSuper)FB).getCommon();
+			Common c = (Common)FB.getCommon();
 
 			商品マスタ 商品マスタ = c.商品マスタ;
 
