@@ -13,10 +13,6 @@ internal class Ae_MsgL0
 {
 	// コマンド識別
 	internal const int COMMAND_Cancel = 2;
-	/// <summary>
-	/// Some names share a value: AppendC and AppendChk are both 1, and UpdateC and UpdateChk are
-	/// both 45. A switch over these constants therefore cannot have a case for each of the pair.
-	/// </summary>
 	internal const int COMMAND_First = 20;
 	internal const int COMMAND_Last = 27;
 	internal const int COMMAND_NextItem = 30;
@@ -39,6 +35,10 @@ internal class Ae_MsgL0
 	internal const int COMMAND_Hardcopy = 22;
 	internal const int COMMAND_Help = 23;
 	internal const int COMMAND_Exit = 19;
+	/// <summary>
+	/// Some names share a value: AppendC and AppendChk are both 1, and UpdateC and UpdateChk are
+	/// both 45. A switch over these constants therefore cannot have a case for each of the pair.
+	/// </summary>
 	internal const int COMMAND_AppendC = 1;
 	internal const int COMMAND_AppendChk = 1;
 	internal const int COMMAND_InsertDe = 25;
@@ -938,7 +938,7 @@ internal class Ae_MsgL0
 		// A null wrapper reads as decimal zero.
 		if (pm_wrpDecimal == null)
 		{
-			return (decimal) 0;
+			return 0;
 		}
 		else
 		{
