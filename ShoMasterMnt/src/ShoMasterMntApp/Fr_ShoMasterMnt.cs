@@ -509,7 +509,7 @@ namespace ShoMasterMntApp
                     null, null, "2006年03月06日20時52分56秒");
 
             // 開始するFormBaseのIDを取得(this内互換呼び出し)
-            this.FormBaseIdOfCaller = (int)fB.baseFB.CurrentFormBaseId;
+            this.FormBaseIdOfCaller = fB.baseFB.CurrentFormBaseId;
             // 開始するFormBaseを取得(this内互換呼び出し)
             this.FormBaseOfCaller = fB.baseFB.CurrentFormBase;
             // 開始するFormBaseのIDをセット
@@ -551,7 +551,7 @@ namespace ShoMasterMntApp
                 if (parentFB != null)
                 {
                     // 親のCurrentIdを取得しCallerIdに退避
-                    this.FormBaseIdOfCaller = (int)parentFB.baseFB.CurrentFormBaseId;
+                    this.FormBaseIdOfCaller = parentFB.baseFB.CurrentFormBaseId;
 
                 }
                 if (parentFB != null)
@@ -612,7 +612,7 @@ namespace ShoMasterMntApp
                 if (parentFB != null)
                 {
                     // 親のCurrentIdを取得しCallerIdに退避
-                    this.FormBaseIdOfCaller = (int)parentFB.baseFB.CurrentFormBaseId;
+                    this.FormBaseIdOfCaller = parentFB.baseFB.CurrentFormBaseId;
 
                 }
                 if (parentFB != null)
