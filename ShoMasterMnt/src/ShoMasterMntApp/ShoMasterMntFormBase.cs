@@ -213,7 +213,7 @@ namespace ShoMasterMntApp
             try 
             { 
                 this.MainArgs = pm_MainArgs; PxDe = 0; PxEDe = 0; 
-                myFormInstance = pm_form; myForm = (System.Windows.Forms.Form)pm_form; 
+                myFormInstance = pm_form; myForm = pm_form; 
                 MainForm = string.Empty; 
                 MyTitle = "商品マスタ保守"; 
                 FormWidth = pm_form.Width; FormHeight = pm_form.Height; 
