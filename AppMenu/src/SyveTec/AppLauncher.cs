@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO;
-using VBMI = AppliTech.WorkFrame;
 using System.Runtime.InteropServices;
 using AppliTech.WorkFrame;
 using Microsoft.VisualBasic;
@@ -23,12 +22,12 @@ namespace SyveTec
 
 		// 起動時に該当プロセスの重複をチェックして、残っていたら古い方を切り替え
 		// 自分は終了します。
-		public static void SwitchRunningProcess(VBMI.FormBase FB)
+		public static void SwitchRunningProcess(FormBase FB)
 		{
 			// A second copy of this executable brings the first one to the front and then exits,
 			// so only one instance stays running.
-			string cearchName = Application.ExecutablePath;
-			string bareName = Path.GetFileNameWithoutExtension(cearchName);
+			string exePath = Application.ExecutablePath;
+			string bareName = Path.GetFileNameWithoutExtension(exePath);
 			Process[] processes = FB.GetProcesses(bareName);
 			// One match is this process alone, so nothing else is running.
 			if (processes.Length == 1)
@@ -40,8 +39,7 @@ namespace SyveTec
 			{
 				if (thisId != prcs.Id)
 				{
-					IntPtr mainwindowhandle = prcs.MainWindowHandle;
-					SetForegroundWindow(mainwindowhandle);
+					SetForegroundWindow(prcs.MainWindowHandle);
 					// Only the first other instance found is activated before this one exits.
 					FB.EmergencyExit();
 					break;
@@ -58,7 +56,7 @@ namespace SyveTec
 			string AppFullName = AppName + AppLauncher.GetSufix();
 			// The program is looked up in this program's folder, whatever the working directory.
 			string AppFullPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppFullName + ".exe");
-			if (!(File.Exists(AppFullPath)))
+			if (!File.Exists(AppFullPath))
 			{
 				FB.MsgBox("指定された実行ファイルが見つかりません。" + Environment.NewLine + AppFullPath,
 					MsgBoxStyle.Critical, "アプリケーション起動");
@@ -70,13 +68,11 @@ namespace SyveTec
 			Process[] processes = FB.GetProcesses(AppFullName);
 			if (processes.Length == 0)
 			{
-				Process p = Process.Start(AppFullPath);
-				return p;
+				return Process.Start(AppFullPath);
 			}
 
 			// 起動済みの場合
-			IntPtr WindowHandle = processes[0].MainWindowHandle;
-			SetForegroundWindow(WindowHandle);
+			SetForegroundWindow(processes[0].MainWindowHandle);
 			// An already running program is returned as is instead of being started a second time.
 			return processes[0];
 
@@ -89,8 +85,8 @@ namespace SyveTec
 			// The suffix is computed once and cached for the life of the process.
 			if (__MySufix == null)
 			{
-				string cearchName = Application.ExecutablePath;
-				string bareName = Path.GetFileNameWithoutExtension(cearchName);
+				string exePath = Application.ExecutablePath;
+				string bareName = Path.GetFileNameWithoutExtension(exePath);
 				string upper = bareName.ToUpper();
 				// The check is case-insensitive: "AppMenuLCL" and "appmenulcl" both give "Lcl",
 				// and any other name gives an empty suffix.
