@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VBFC = Microsoft.VisualBasic.CompilerServices.Conversions;
-using VBMI = AppliTech.WorkFrame;
 using System.Collections;
 using System.Diagnostics;
 using AppliTech.WorkFrame;
@@ -16,7 +14,7 @@ namespace AppMenuApp
 		#region "プログラム全体に影響する処理"
 		// テーブルやデータにアクセス可能になる前の初期化処理などは
 		// ここに定義してください
-		public bool BeginPrg(VBMI.FormBase FB)
+		public bool BeginPrg(FormBase FB)
 		{
 			// 既存ウィンドウのフォーカスを当ててアプリケーションを終了
 			SyveTec.AppLauncher.SwitchRunningProcess(FB);
@@ -33,10 +31,10 @@ namespace AppMenuApp
 		public string Style_InitVal(FormBase FB)
 		{
 			// The suffix of this menu's own executable decides which style label is shown.
-			string ext = SyveTec.AppLauncher.GetSufix().ToLower();
-			if (ext.Equals("lcl"))
+			string suffix = SyveTec.AppLauncher.GetSufix().ToLower();
+			if (suffix.Equals("lcl"))
 				return "ツーピース・スタイル(セントラル=.NET)";
-			else if (ext.Equals("jc"))
+			else if (suffix.Equals("jc"))
 				return "ツーピース・スタイル(セントラル=.Java)";
 
 			else
@@ -75,23 +73,23 @@ namespace AppMenuApp
 			// zero means a launched program is still open.
 			if (_Processes.Count > 0)
 			{
-				DialogResult rs1 = MessageBox.Show(
+				DialogResult answer = MessageBox.Show(
 					"メニューから起動したアプリケーションが動作中です。" + Environment.NewLine + "メニューを終了してもよろしいですか？",
 					"アプリケーションメニュー",
 					MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question,
 					MessageBoxDefaultButton.Button2);
-				return (rs1 == DialogResult.Yes);
+				return answer == DialogResult.Yes;
 			}
 			else
 			{
-				DialogResult rs2 = MessageBox.Show(
+				DialogResult answer = MessageBox.Show(
 					"終了します。",
 					"アプリケーションメニュー",
 					MessageBoxButtons.OKCancel,
 					MessageBoxIcon.Asterisk,
 					MessageBoxDefaultButton.Button2);
-				return (rs2 == DialogResult.OK);
+				return answer == DialogResult.OK;
 			}
 		}
 
@@ -121,7 +119,7 @@ namespace AppMenuApp
 
 		// プロセスを起動し、同一プロセスが実行中ならそちらにフォーカスを当てます。
 		Hashtable _Processes;
-		private void StartProgram(string AppName, VBMI.FormBase FB)
+		private void StartProgram(string AppName, FormBase FB)
 		{
 			object v = _Processes[AppName];
 			// Programs are reused only while they are still running; an exited entry falls through
