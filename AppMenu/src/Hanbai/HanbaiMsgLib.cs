@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AppliTech.WorkFrame;
-using VBA = Microsoft.VisualBasic;
-using VBC = Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 
 
@@ -55,5 +53,5 @@ namespace Hanbai
 			return false;
 		} // AE_MsgLibrary
 
-	} // MsgLib
+	} // HanbaiMsgLib
 }
