@@ -24,9 +24,9 @@ namespace AppMenuApp
 			{
 				// The framework teardown runs only while the shared base is not yet disposed; its
 				// return value replaces fB.
-				if (!(((AppliTech.WorkFrame.FormPlatform)(fB.baseFB)).Disposed))
+				if (!fB.baseFB.Disposed)
 				{
-					fB = ((AppliTech.WorkFrame.FormPlatform)(fB)).Dispose(disposing);
+					fB = fB.Dispose(disposing);
 				}
 			}
 			if (disposing && !(components == null))
@@ -367,7 +367,7 @@ namespace AppMenuApp
 		{
 			if (!(fB is null))
 			{
-				((AppliTech.WorkFrame.FormLocalOrOp)(fB.baseFB.CurrentFormBase)).MakeItemsCoherent();
+				fB.baseFB.CurrentFormBase.MakeItemsCoherent();
 				// Defaults used when there is no parent: id -1 and this form's own base are
 				// restored after the dialog closes.
 				FormBaseIdOfCaller = -1;
@@ -396,7 +396,7 @@ namespace AppMenuApp
 		{
 			if (!(fB is null))
 			{
-				((AppliTech.WorkFrame.FormLocalOrOp)(fB.baseFB.CurrentFormBase)).MakeItemsCoherent();
+				fB.baseFB.CurrentFormBase.MakeItemsCoherent();
 				FormBaseIdOfCaller = -1;
 				FormBaseOfCaller = fB;
 				if (!(parentFB is null))
@@ -432,20 +432,20 @@ namespace AppMenuApp
 				fB = new AppMenuFormBase(MainArgs, parentFB, this, components, TX_Mode, TX_Message, null, null, "2006年03月06日20時51分54秒");
 				FormLoadHelper();
 			}
-			((AppMenuFormBase)(fB)).FormLoaded();
+			((AppMenuFormBase)fB).FormLoaded();
 		}
 
 		private void FormLoadHelper()
 		{
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ControlLoad(this, TL_Style, 0);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ControlSetup(TL_Style, 0, 0);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(Cm_AppHelp);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(CM_EndCm);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(CM_ShoMasterMnt);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(CM_TanMasterMnt);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(CM_TokMasterMnt);
-			((AppliTech.WorkFrame.FormPlatform)(fB)).ConnectToButtonEH(CM_Uriage);
-			((AppMenuFormBase)(fB)).SetupOnePiece();
+			fB.ControlLoad(this, TL_Style, 0);
+			fB.ControlSetup(TL_Style, 0, 0);
+			fB.ConnectToButtonEH(Cm_AppHelp);
+			fB.ConnectToButtonEH(CM_EndCm);
+			fB.ConnectToButtonEH(CM_ShoMasterMnt);
+			fB.ConnectToButtonEH(CM_TanMasterMnt);
+			fB.ConnectToButtonEH(CM_TokMasterMnt);
+			fB.ConnectToButtonEH(CM_Uriage);
+			((AppMenuFormBase)fB).SetupOnePiece();
 		}
 		// vVv 2005/09/04 19:03:13 Append from 'AppMenu.FormBase::getFormBase'
 		public AppliTech.WorkFrame.FormBase getFormBase()
