@@ -71,7 +71,7 @@ namespace AppMenuApp
 			this.TX_Mode.BackColor = System.Drawing.SystemColors.Window;
 			this.TX_Mode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.TX_Mode.Cursor = System.Windows.Forms.Cursors.IBeam;
-			this.TX_Mode.Font = new System.Drawing.Font("ＭＳ ゴシック", (float)(12.0f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.TX_Mode.Font = new System.Drawing.Font("ＭＳ ゴシック", 12.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.TX_Mode.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.TX_Mode.Location = new System.Drawing.Point(352, 48);
 			this.TX_Mode.Name = "TX_Mode";
@@ -106,7 +106,7 @@ namespace AppMenuApp
 			//
 			this.CM_TokMasterMnt.BackColor = System.Drawing.Color.LightCyan;
 			this.CM_TokMasterMnt.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CM_TokMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.CM_TokMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.CM_TokMasterMnt.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.CM_TokMasterMnt.Image = (System.Drawing.Image)resources.GetObject("CM_TokMasterMnt.Image");
 			this.CM_TokMasterMnt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -124,7 +124,7 @@ namespace AppMenuApp
 			//
 			this.CM_Uriage.BackColor = System.Drawing.Color.LightCyan;
 			this.CM_Uriage.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CM_Uriage.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.CM_Uriage.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.CM_Uriage.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.CM_Uriage.Image = (System.Drawing.Image)resources.GetObject("CM_Uriage.Image");
 			this.CM_Uriage.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -141,7 +141,7 @@ namespace AppMenuApp
 			//Label2
 			//
 			this.Label2.BackColor = System.Drawing.Color.Honeydew;
-			this.Label2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", (float)(20.25f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.Label2.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 20.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.Label2.ForeColor = System.Drawing.Color.DarkMagenta;
 			this.Label2.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.Label2.Location = new System.Drawing.Point(24, 36);
@@ -155,7 +155,7 @@ namespace AppMenuApp
 			//
 			this.Label1.BackColor = System.Drawing.Color.Honeydew;
 			this.Label1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.Label1.Font = new System.Drawing.Font("MS UI Gothic", (float)(11.25f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.Label1.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.Label1.Image = (System.Drawing.Image)resources.GetObject("Label1.Image");
 			this.Label1.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.Label1.Location = new System.Drawing.Point(20, 4);
@@ -171,7 +171,7 @@ namespace AppMenuApp
 			this.TX_Message.BackColor = System.Drawing.Color.White;
 			this.TX_Message.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.TX_Message.Cursor = System.Windows.Forms.Cursors.IBeam;
-			this.TX_Message.Font = new System.Drawing.Font("ＭＳ ゴシック", (float)(12.0f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.TX_Message.Font = new System.Drawing.Font("ＭＳ ゴシック", 12.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.TX_Message.ForeColor = System.Drawing.Color.Red;
 			this.TX_Message.Location = new System.Drawing.Point(58, 324);
 			this.TX_Message.Name = "TX_Message";
@@ -186,7 +186,7 @@ namespace AppMenuApp
 			//
 			this.Cm_AppHelp.BackColor = System.Drawing.Color.LightCyan;
 			this.Cm_AppHelp.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.Cm_AppHelp.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.Cm_AppHelp.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.Cm_AppHelp.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.Cm_AppHelp.Image = (System.Drawing.Image)resources.GetObject("Cm_AppHelp.Image");
 			this.Cm_AppHelp.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -204,7 +204,7 @@ namespace AppMenuApp
 			//
 			this.Label4.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.Label4.BackColor = System.Drawing.Color.White;
-			this.Label4.Font = new System.Drawing.Font("MS UI Gothic", (float)(9.0f), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.Label4.Font = new System.Drawing.Font("MS UI Gothic", 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.Label4.ForeColor = System.Drawing.Color.Black;
 			this.Label4.Location = new System.Drawing.Point(6, 324);
 			this.Label4.Name = "Label4";
@@ -240,7 +240,7 @@ namespace AppMenuApp
 			//
 			this.CM_EndCm.BackColor = System.Drawing.Color.LightCyan;
 			this.CM_EndCm.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CM_EndCm.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.CM_EndCm.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.CM_EndCm.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.CM_EndCm.Image = (System.Drawing.Image)resources.GetObject("CM_EndCm.Image");
 			this.CM_EndCm.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -258,7 +258,7 @@ namespace AppMenuApp
 			//
 			this.CM_TanMasterMnt.BackColor = System.Drawing.Color.LightCyan;
 			this.CM_TanMasterMnt.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CM_TanMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.CM_TanMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.CM_TanMasterMnt.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.CM_TanMasterMnt.Image = (System.Drawing.Image)resources.GetObject("CM_TanMasterMnt.Image");
 			this.CM_TanMasterMnt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -276,7 +276,7 @@ namespace AppMenuApp
 			//
 			this.CM_ShoMasterMnt.BackColor = System.Drawing.Color.LightCyan;
 			this.CM_ShoMasterMnt.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.CM_ShoMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", (float)(12.0f), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
+			this.CM_ShoMasterMnt.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)128);
 			this.CM_ShoMasterMnt.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.CM_ShoMasterMnt.Image = (System.Drawing.Image)resources.GetObject("CM_ShoMasterMnt.Image");
 			this.CM_ShoMasterMnt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
