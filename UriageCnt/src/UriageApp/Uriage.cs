@@ -245,13 +245,13 @@ namespace UriageApp
 			int roundingMode = 1;
 			switch (税端数処理区分)
 			{
-				case 3:	// 切り上げ
+				case Hanbai.Item.税端数処理区分.切り上げ:
 					roundingMode = 0;
 					break;
-				case 1:	// 切り捨て
+				case Hanbai.Item.税端数処理区分.切り捨て:
 					roundingMode = 1;
 					break;
-				case 2:	// 四捨五入
+				case Hanbai.Item.税端数処理区分.四捨五入:
 					roundingMode = 4;
 					break;
 			}
