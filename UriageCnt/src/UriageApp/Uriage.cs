@@ -122,7 +122,7 @@ namespace UriageApp
 			MT.Data.Set得意先コード(fB.getValue(UriageFormBase.ii_得意先コード));
 
 			// Only rows up to LastDe are written; lines past it are dropped.
-			for (int i = 0; i < ((DriverSuper)fB).LastDe; ++i)
+			for (int i = 0; i < fB.LastDe; ++i)
 			{
 				// Each detail row carries the header slip number as its key.
 				OT.Data.Set売上伝票番号(fB.getValue(UriageFormBase.ii_売上伝票番号));

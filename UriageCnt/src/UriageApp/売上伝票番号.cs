@@ -38,10 +38,10 @@ namespace UriageApp {
 	/// <returns type="int">エラー時の値</returns>
       public int Check(WrpInteger 売上伝票番号, FormBase FB) {
           // Checks the slip number against the current mode: 1 is new entry and 2 is change.
-          Common common = (Common)((FormSuper)FB).getCommon();
+          Common common = (Common)FB.getCommon();
           if (売上伝票番号 == null) {
               // 新規入力時は、伝票番号が入力されていない
-              if (((FormSuper)FB).Mode == 1) {          // 新規
+              if (FB.Mode == 1) {          // 新規
                   // In new mode a blank number is numbered here and written back to the form
                   // before the existence check below.
                   try {
@@ -57,7 +57,7 @@ namespace UriageApp {
                       Console.WriteLine(e);
                       return FAILED_TO_GEN_DENNUMBER;
                   }
-              } else if (((FormSuper)FB).Mode == 2) {   // 変更
+              } else if (FB.Mode == 2) {   // 変更
                   // In change mode the slip number must be entered.
                   return WRONG_DENNUMBER;
               }
@@ -70,16 +70,16 @@ namespace UriageApp {
 
           if (isExist) {
               // 売上伝票がDBに存在し、新規入力の場合はエラー
-              if (((FormSuper)FB).Mode == 1) {
+              if (FB.Mode == 1) {
                   return DENNUMBER_ALREADY_EXISTS;
-              } else if (((FormSuper)FB).Mode == 2) {
+              } else if (FB.Mode == 2) {
                   // 既存売上伝票を用いて売上明細をセットしなおす
-                  売上明細 大画面売上明細 = (common.売上明細);
+                  売上明細 大画面売上明細 = common.売上明細;
                   // Loads the details of the existing slip into the shared 売上明細 object.
                   大画面売上明細.FetchQuick(売上伝票番号);
               }
           } else {
-              if (((FormSuper)FB).Mode == 2) {
+              if (FB.Mode == 2) {
                   // In change mode the slip must already exist.
                   return DENNUMBER_NOT_FOUND;
               }

@@ -24,7 +24,7 @@ namespace Hanbai.Item {
         public string Derived(FormBase FB, string 商品コード) {
             // The form's common area must implement 単位.Common, or this cast throws
             // InvalidCastException.
-            Common common = (Common) ((FormSuper) FB).getCommon();
+            Common common = (Common) FB.getCommon();
 
             商品マスタ 商品 = common.商品マスタ;
             // Returns null when the product code is not in the product master, so the unit is left

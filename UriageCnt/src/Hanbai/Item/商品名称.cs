@@ -25,7 +25,7 @@ namespace Hanbai.Item {
 		public  string Derived(FormBase FB, string 商品コード) {
   	
 			// The form's common area must implement 商品名称.Common, or this cast throws.
-			Common common = (Common) ((FormSuper) FB).getCommon();
+			Common common = (Common) FB.getCommon();
 
 			商品マスタ 商品 = common.商品マスタ;
 			// Returns null when the product code is not found, so the name is left unset.

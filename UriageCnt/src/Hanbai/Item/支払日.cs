@@ -23,7 +23,7 @@ namespace Hanbai.Item {
     /// <param name="得意先コード">オリジナル指導項目の得意先コード。</param>
     public WrpInteger Derived(FormBase FB,  string 得意先コード) {
       // The form's common area must implement 支払日.Common, or this cast throws.
-      Common common = (Common) ((FormSuper) FB).getCommon();
+      Common common = (Common) FB.getCommon();
       得意先マスタ 得意先 = common.得意先マスタ;
       // Returns null when the customer is not found, so the payment day is left unset.
       if (!得意先.FetchQuick(得意先コード)) {

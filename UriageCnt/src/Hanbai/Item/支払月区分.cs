@@ -47,7 +47,7 @@ namespace Hanbai.Item {
         // 画面派生処理
         public WrpInteger Derived(FormBase FB, string 得意先コード) {
             // The form's common area must implement 支払月区分.Common, or this cast throws.
-            Common common = (Common)((FormSuper)FB).getCommon();
+            Common common = (Common)FB.getCommon();
             得意先マスタ 得意先 = common.得意先マスタ;
             // Returns null when the customer is not found, so the item is left unset.
             if (!得意先.FetchQuick(得意先コード)) {

@@ -55,7 +55,7 @@ namespace Hanbai.Item {
 		public WrpInteger Derived(FormBase Fb, string 得意先コード) {
 
 			// The form's common area must implement 税期間区分.Common, or this cast throws.
-			Common common = (Common)((FormSuper)Fb).getCommon();
+			Common common = (Common)Fb.getCommon();
 
 			得意先マスタ 得意先 = common.得意先マスタ;
 			// Returns null when the customer is not found, so the item is left unset.

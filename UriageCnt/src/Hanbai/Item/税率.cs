@@ -24,7 +24,7 @@ namespace Hanbai.Item {
 	  public WrpDecimal Derived(FormBase fb, WrpInteger 税率コード) {
 
 	    // The form's common area must implement 税率.Common, or this cast throws.
-	    Common common = (Common) ((FormSuper) fb).getCommon();
+	    Common common = (Common) fb.getCommon();
 	    
 	    // A blank tax-rate code gives null before the master is looked up.
 	    if (税率コード == null) {
