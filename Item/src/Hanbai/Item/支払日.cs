@@ -12,9 +12,8 @@ namespace Hanbai.Item
 	{
 		public WrpInteger Derived( FormBase FB,string 得意先コード)
 		{
-			// The cast throws unless the form is a FormSuper with a common object implementing
-			// Common.
-			Common common = (Common)((FormSuper)FB).getCommon();
+			// The cast throws unless the form's common object implements Common.
+			Common common = (Common)FB.getCommon();
 			得意先マスタ master = common.得意先マスタ;
 			// Null is returned when the customer code is not found.
 			if (!master.FetchQuick(得意先コード))

@@ -14,9 +14,9 @@ namespace Hanbai.Item
 		/// </summary>
 		public WrpInteger Derived( FormBase FB,string 得意先コード )
 		{
-			// The form must be a FormSuper whose common object implements this class's Common
-			// interface, or the cast throws.
-			Common common = (Common)((FormSuper)FB).getCommon();
+			// The form's common object must implement this class's Common interface, or the cast
+			// throws.
+			Common common = (Common)FB.getCommon();
 			得意先マスタ master = common.得意先マスタ;
 			// Returns null when the customer code is not found.
 			if (!master.FetchQuick(得意先コード))
