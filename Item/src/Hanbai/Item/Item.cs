@@ -83,12 +83,12 @@ namespace Hanbai.Item
             // keeping an earlier value.
             if (得意先マスタ.FetchQuick(得意先コード) == false)
             {
-                return (null);
+                return null;
             }
 
             // The value is taken as stored on the customer record; CheckLC is what validates its
             // range.
-            return (得意先マスタ.Data.Get税期間区分());
+            return 得意先マスタ.Data.Get税期間区分();
         }
 
         // 共通データ
@@ -140,10 +140,10 @@ namespace Hanbai.Item
             // it without another read.
             if (common.従業員マスタ.FetchQuick(従業員コード) == false)
             {
-                return (TAN_CODE_NOT_FOUND);
+                return TAN_CODE_NOT_FOUND;
             }
 
-            return (0);
+            return 0;
         }
 
         // 共通データ
@@ -180,11 +180,11 @@ namespace Hanbai.Item
             {
                 if (common.従業員マスタ.FetchQuick(従業員コード) == false)
                 {
-                    return (null);
+                    return null;
                 }
             }
 
-            return (common.従業員マスタ.Data.Get従業員氏名());
+            return common.従業員マスタ.Data.Get従業員氏名();
         }
 
         // 共通データ
