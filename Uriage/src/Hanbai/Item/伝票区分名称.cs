@@ -19,12 +19,12 @@ namespace Hanbai.Item
 			// to 63.
 			switch (伝票区分)
 			{
-				case 11:	return "売上";
-				case 12:	return "返品";
-				case 13:	return "値引";
-				case 61:    return "現金売上";
-				case 62:    return "現金返品";
-				case 63:    return "現金値引";
+				case Hanbai.Item.伝票区分.売上:	return "売上";
+				case Hanbai.Item.伝票区分.返品:	return "返品";
+				case Hanbai.Item.伝票区分.値引:	return "値引";
+				case Hanbai.Item.伝票区分.現金売上:    return "現金売上";
+				case Hanbai.Item.伝票区分.現金返品:    return "現金返品";
+				case Hanbai.Item.伝票区分.現金値引:    return "現金値引";
 				// An unknown code shows a blank name and raises no error.
 				default:	return string.Empty;
 			}

@@ -22,7 +22,7 @@ namespace Hanbai.Item
         public int CheckLC(WrpInteger 数量入力可否区分)
         {
             if (数量入力可否区分 == null) { return 0; }
-            if (数量入力可否区分.IntegerV == 1 || 数量入力可否区分.IntegerV == 2)
+            if (数量入力可否区分.IntegerV == 可 || 数量入力可否区分.IntegerV == 否)
             {
                 return 0;
             }

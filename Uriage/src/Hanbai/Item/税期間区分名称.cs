@@ -14,11 +14,11 @@ namespace Hanbai.Item
             // Codes other than 1, 2 and 3 give an empty string rather than an error.
             switch (税期間区分)
             {
-                case 1:
+                case Hanbai.Item.税期間区分.請求単位:
                     return "請求単位";
-                case 2:
+                case Hanbai.Item.税期間区分.伝票単位:
                     return "伝票単位";
-                case 3:
+                case Hanbai.Item.税期間区分.明細単位:
                     return "明細単位";
                 default:
                     return String.Empty;

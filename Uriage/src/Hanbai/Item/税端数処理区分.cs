@@ -24,7 +24,7 @@ namespace Hanbai.Item
         public int CheckLC(WrpInteger 税端数処理区分)
         {
             if (税端数処理区分 == null) { return 0; }
-            if (税端数処理区分.IntegerV == 1 || 税端数処理区分.IntegerV == 2 || 税端数処理区分.IntegerV == 3)
+            if (税端数処理区分.IntegerV == 切り捨て || 税端数処理区分.IntegerV == 四捨五入 || 税端数処理区分.IntegerV == 切り上げ)
             {
                 return 0;
             }

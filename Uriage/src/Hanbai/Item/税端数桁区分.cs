@@ -25,7 +25,7 @@ namespace Hanbai.Item
         public int CheckLC(WrpInteger 税端数桁区分)
         {
         	if (税端数桁区分 == null) {return 0;}
-            if (!(税端数桁区分.IntegerV == 1 || 税端数桁区分.IntegerV == 2 || 税端数桁区分.IntegerV == 3))
+            if (!(税端数桁区分.IntegerV == 一円単位 || 税端数桁区分.IntegerV == 十円単位 || 税端数桁区分.IntegerV == 百円単位))
             {
                 return WRONG_TAX_HASU_KETA;
             }
