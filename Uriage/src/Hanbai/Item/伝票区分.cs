@@ -52,7 +52,7 @@ namespace Hanbai.Item
             switch (FB.Mode)
             {
                 // Mode 1 is add mode and starts as a sale; other modes keep the current value.
-                case 1://insert
+                case FormBase.MODE_ADD:
                     return INIT_VAL;
                 default:
                     return 伝票区分;

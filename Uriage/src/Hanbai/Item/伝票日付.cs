@@ -25,7 +25,7 @@ namespace Hanbai.Item
             switch (FB.Mode)
             {
                 // Mode 1 is add mode. Other modes keep the framework's default initial value.
-                case 1://insert
+                case FormBase.MODE_ADD:
                     return InitialDateStr;
                 default:
                     return base.InitValLC();
