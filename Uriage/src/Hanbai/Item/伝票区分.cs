@@ -33,8 +33,8 @@ namespace Hanbai.Item
         {
         	// A null value passes; only the six listed codes are accepted.
         	if (伝票区分 == null){return 0;}
-            int にゅーかんくぶん = 伝票区分.IntegerV;
-            if (にゅーかんくぶん == 売上 || にゅーかんくぶん == 返品 || にゅーかんくぶん == 値引 || にゅーかんくぶん == 現金売上 || にゅーかんくぶん == 現金返品 || にゅーかんくぶん == 現金値引)
+            int 区分 = 伝票区分.IntegerV;
+            if (区分 == 売上 || 区分 == 返品 || 区分 == 値引 || 区分 == 現金売上 || 区分 == 現金返品 || 区分 == 現金値引)
             {
                 return 0;
             }
