@@ -54,7 +54,7 @@ namespace UriageApp
         {
             // Line tax is worked out only when the tax period is 3 (per line); otherwise it is
             // null.
-            if (税期間区分 != 3) return null;
+            if (税期間区分 != Hanbai.Item.税期間区分.明細単位) return null;
             if (売上金額 == null) return null;
             WrpDecimal T_消費税額 = CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, 売上金額);
             return T_消費税額;
@@ -71,8 +71,8 @@ namespace UriageApp
         {
             // Period 1 (per invoice) puts no tax on the slip. Period 2 taxes the slip total once.
             // Any other period adds up the per-line tax.
-            if (税期間区分 == 1) return null;
-            if (税期間区分 == 2)
+            if (税期間区分 == Hanbai.Item.税期間区分.請求単位) return null;
+            if (税期間区分 == Hanbai.Item.税期間区分.伝票単位)
             {
                 if (SU_売上金額 == null) return null;
                 WrpDecimal T_消費税額 = CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, SU_売上金額);
