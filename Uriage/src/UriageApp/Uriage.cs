@@ -56,8 +56,7 @@ namespace UriageApp
             // null.
             if (税期間区分 != Hanbai.Item.税期間区分.明細単位) return null;
             if (売上金額 == null) return null;
-            WrpDecimal T_消費税額 = CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, 売上金額);
-            return T_消費税額;
+            return CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, 売上金額);
         }
 
         //合計売上金額
@@ -75,8 +74,7 @@ namespace UriageApp
             if (税期間区分 == Hanbai.Item.税期間区分.伝票単位)
             {
                 if (SU_売上金額 == null) return null;
-                WrpDecimal T_消費税額 = CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, SU_売上金額);
-                return T_消費税額;
+                return CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, SU_売上金額);
             }
             return SU_消費税額;
         }
@@ -144,7 +142,7 @@ namespace UriageApp
             // Only NEBIKI_MUST_MINUS is handled here; it shows an empty status text in red.
             if (Cd_Error == NEBIKI_MUST_MINUS)
             {
-                ((FormBase)FB).StatusOut("", System.Drawing.Color.Red, true);               
+                FB.StatusOut("", System.Drawing.Color.Red, true);               
             }
             
             return true;
