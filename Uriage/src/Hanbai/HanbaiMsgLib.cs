@@ -32,7 +32,7 @@ namespace Hanbai
             CommunicatorAssemblyName = "AppliTech.Remoting8Sample";
             
             // The server address must be handed to the application before base start-up runs.
-            SyveTec.DataInputApp AP = (SyveTec.DataInputApp)((FormSuper)fB).myFormHook;
+            SyveTec.DataInputApp AP = (SyveTec.DataInputApp)fB.myFormHook;
             AP.SetServerURL(ServerURL);
             
             base.AE_StartUp(fB);
@@ -51,22 +51,22 @@ namespace Hanbai
                 case "APPEND":
                     // When the user does not choose OK, returns true; choosing OK falls through to
                     // return false. Append and update default to the Cancel button.
-                    if (((FormLocalOrOp)fB).MsgBox(((DriverSuper)fB).myForm, "データを確定してデータベースに新規登録します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, ((FormSuper)fB).MyTitle) != MsgBoxResult.Ok) return true;
+                    if (fB.MsgBox(fB.myForm, "データを確定してデータベースに新規登録します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, fB.MyTitle) != MsgBoxResult.Ok) return true;
                     break;
                 case "APPENDC":
-                    if (((FormLocalOrOp)fB).MsgBox(((DriverSuper)fB).myForm, "追加モードに移行します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information, ((FormSuper)fB).MyTitle) != MsgBoxResult.Ok) return true;
+                    if (fB.MsgBox(fB.myForm, "追加モードに移行します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information, fB.MyTitle) != MsgBoxResult.Ok) return true;
                     break;
                 case "DELETECM":
-                    if (((FormLocalOrOp)fB).MsgBox(((DriverSuper)fB).myForm, "表示中のデータをデータベースから削除します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information, ((FormSuper)fB).MyTitle) != MsgBoxResult.Ok) return true;
+                    if (fB.MsgBox(fB.myForm, "表示中のデータをデータベースから削除します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information, fB.MyTitle) != MsgBoxResult.Ok) return true;
                     break;
                 case "UPDATE":
-                    if (((FormLocalOrOp)fB).MsgBox(((DriverSuper)fB).myForm, "データを確定してデータベースを更新します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, ((FormSuper)fB).MyTitle) != MsgBoxResult.Ok) return true;
+                    if (fB.MsgBox(fB.myForm, "データを確定してデータベースを更新します。", MsgBoxStyle.OkCancel | MsgBoxStyle.Information | MsgBoxStyle.DefaultButton2, fB.MyTitle) != MsgBoxResult.Ok) return true;
                     break;
                 case "ENDCM":
                     // On the menu form, ending returns false at once without the base end prompt.
-                    if ("fr_appmenu".Length <= ((DriverSuper)fB).myForm.Name.ToLower().Length)
+                    if ("fr_appmenu".Length <= fB.myForm.Name.ToLower().Length)
                     {
-                        if (((DriverSuper)fB).myForm.Name.ToLower().StartsWith("fr_appmenu")) return false;
+                        if (fB.myForm.Name.ToLower().StartsWith("fr_appmenu")) return false;
                     }
                     return base.AE_MsgLibrary(fB, pm_MsgCode, pm_AdditionalMsg);
                 default:
