@@ -438,7 +438,7 @@ namespace UriageApp
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            var _resources = new System.ComponentModel.ComponentResourceManager(typeof(Fr_Uriage));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(Fr_Uriage));
             this.Hd_得意先コード = new System.Windows.Forms.TextBox();
             this.Bd_行番号_0 = new System.Windows.Forms.TextBox();
             this.Hd_ランク = new System.Windows.Forms.TextBox();
@@ -1632,7 +1632,7 @@ namespace UriageApp
             this.Controls.Add(this.Cs_商品コード);
             this.Font = new System.Drawing.Font("ＭＳ ゴシック", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(128));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = (System.Drawing.Icon)_resources.GetObject("$this.Icon");
+            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.Menu = this.MainMenu1;
             this.Name = "Fr_Uriage";
