@@ -14,11 +14,11 @@ namespace Hanbai.Item
 		{
             switch( 税端数処理区分 )
             {
-                case 1:
+                case Hanbai.Item.税端数処理区分.切り捨て:
                     return "切り捨て";
-                case 2:
+                case Hanbai.Item.税端数処理区分.四捨五入:
                     return "四捨五入";
-                case 3:
+                case Hanbai.Item.税端数処理区分.切り上げ:
                     return "切り上げ";
                 default:
                     return string.Empty;

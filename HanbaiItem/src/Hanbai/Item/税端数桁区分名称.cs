@@ -14,11 +14,11 @@ namespace Hanbai.Item
         {
             switch( 税端数桁区分 )
             {
-                case 1:
+                case Hanbai.Item.税端数桁区分.一円単位:
                     return "1円未満";
-                case 2:
+                case Hanbai.Item.税端数桁区分.十円単位:
                     return "10円未満";
-                case 3:
+                case Hanbai.Item.税端数桁区分.百円単位:
                     return "100円未満";
                 default:
                     return string.Empty;
