@@ -29,11 +29,11 @@ namespace Hanbai.Item {
             商品マスタ 商品マスタ = common.商品マスタ;
 
             // Unknown product code yields null rather than a code.
-            if (!(商品マスタ).FetchQuick(商品コード)) {
+            if (!商品マスタ.FetchQuick(商品コード)) {
                 return null;
             }
 
-            return (商品マスタ.Data.Get税率コード());
+            return 商品マスタ.Data.Get税率コード();
         }
 
         public const int TAX_CODE_NOT_FOUND = 1040;

@@ -19,7 +19,7 @@ namespace Hanbai.Item {
                 return null;
             }
 
-            return (common.税率マスタ.Data.Get税率名称());
+            return common.税率マスタ.Data.Get税率名称();
         }
     }
 }
