@@ -37,7 +37,7 @@ namespace UriageApp
         {
             // A discount product, one whose code starts with "ZZ", is stored as negative: 500
             // becomes -500. Zero and negative amounts are left as they are.
-            if ((商品コード.StartsWith("ZZ") == true) && (売上金額 != null) && (売上金額.DecimalV > 0))
+            if (商品コード.StartsWith("ZZ") && (売上金額 != null) && (売上金額.DecimalV > 0))
             {
                 FB.setValue(UriageFormBase.ii_売上金額, new WrpDecimal(decimal.Negate(売上金額.DecimalV)));
             }
