@@ -209,7 +209,7 @@ namespace UriageApp
 		public WrpDecimal 消費税額_DerivedLC(int 税期間区分, int 税端数桁区分, int 税端数処理区分, WrpDecimal 税率, WrpDecimal 売上金額)
 		{
 			// Per-line tax applies only when the tax period is per line (3).
-			if (税期間区分 != 3) return null;
+			if (税期間区分 != Hanbai.Item.税期間区分.明細単位) return null;
 			if (売上金額 == null) return null;
 			return CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, 売上金額);
 		}
@@ -223,8 +223,8 @@ namespace UriageApp
 		{
 			// Period 1 (per bill) shows no slip tax; 2 taxes the slip total once; 3 sums the
 			// per-line taxes.
-			if (税期間区分 == 1) return null;
-			if (税期間区分 == 2)
+			if (税期間区分 == Hanbai.Item.税期間区分.請求単位) return null;
+			if (税期間区分 == Hanbai.Item.税期間区分.伝票単位)
 			{
 				if (SU_売上金額 == null) return null;
 				return CalcTax(税期間区分, 税端数桁区分, 税端数処理区分, 税率, SU_売上金額);

@@ -41,7 +41,7 @@ namespace UriageApp {
           Common common = (Common)FB.getCommon();
           if (売上伝票番号 == null) {
               // 新規入力時は、伝票番号が入力されていない
-              if (FB.Mode == 1) {          // 新規
+              if (FB.Mode == FormBase.MODE_ADD) {          // 新規
                   // In new mode a blank number is numbered here and written back to the form
                   // before the existence check below.
                   try {
@@ -70,7 +70,7 @@ namespace UriageApp {
 
           if (isExist) {
               // 売上伝票がDBに存在し、新規入力の場合はエラー
-              if (FB.Mode == 1) {
+              if (FB.Mode == FormBase.MODE_ADD) {
                   return DENNUMBER_ALREADY_EXISTS;
               } else if (FB.Mode == 2) {
                   // 既存売上伝票を用いて売上明細をセットしなおす

@@ -27,7 +27,7 @@ namespace Hanbai.Item
 		/// </summary>
 		public WrpInteger InitValLC(WrpInteger 伝票区分, FormBase FB)
 		{
-			if (FB.Mode == 1) return INIT_VAL;
+			if (FB.Mode == FormBase.MODE_ADD) return INIT_VAL;
 			return 伝票区分;
 		}
 

@@ -13,17 +13,17 @@ namespace Hanbai.Item {
 			// The codes 11 to 13 are credit slips and 61 to 63 are cash slips; any other code
 			// gives an empty string.
 			switch(伝票区分) {
-				case 11:
+				case Hanbai.Item.伝票区分.売上:
 					return "売上";
-				case 12:
+				case Hanbai.Item.伝票区分.返品:
 					return "返品";
-				case 13:
+				case Hanbai.Item.伝票区分.値引:
 					return "値引";
-				case 61:
+				case Hanbai.Item.伝票区分.現金売上:
 					return "現金売上";
-				case 62:
+				case Hanbai.Item.伝票区分.現金返品:
 					return "現金返品";
-				case 63:
+				case Hanbai.Item.伝票区分.現金値引:
 					return "現金値引";
 				default:
 					return "";

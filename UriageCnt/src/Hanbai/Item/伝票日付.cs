@@ -21,7 +21,7 @@ namespace Hanbai.Item
 		public string InitValLC(FormBase FB)
 		{
 			// Mode 1 gets today; other modes use the base initial value.
-			if (FB.Mode == 1)
+			if (FB.Mode == FormBase.MODE_ADD)
 			 return InitialDateStr;
 			else
 			 return InitValLC();

@@ -15,9 +15,9 @@ namespace Hanbai.Item
 		{
 			switch(税期間区分)
 			{
-				case 1:	return "請求単位";
-				case 2:	return "伝票単位";
-				case 3:	return "明細単位";
+				case Hanbai.Item.税期間区分.請求単位:	return "請求単位";
+				case Hanbai.Item.税期間区分.伝票単位:	return "伝票単位";
+				case Hanbai.Item.税期間区分.明細単位:	return "明細単位";
 				default: return string.Empty;
 			}
 		}

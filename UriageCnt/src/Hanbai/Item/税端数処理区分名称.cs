@@ -12,11 +12,11 @@ namespace Hanbai.Item {
         public String DerivedLC(int 税端数処理区分) {
             // Maps codes 1 to 3 to their names; any other code gives an empty string.
             switch(税端数処理区分) {
-                case 1 :
+                case Hanbai.Item.税端数処理区分.切り捨て :
                     return "切り捨て";
-                case 2 :
+                case Hanbai.Item.税端数処理区分.四捨五入 :
                     return "四捨五入";
-                case 3 :
+                case Hanbai.Item.税端数処理区分.切り上げ :
                     return "切り上げ";
                 default :
                     return "";

@@ -12,11 +12,11 @@ namespace Hanbai.Item {
         public String DerivedLC(int 税端数桁区分) {
             // Maps codes 1 to 3 to their names; any other code gives an empty string.
             switch(税端数桁区分) {
-                case 1 :
+                case Hanbai.Item.税端数桁区分.一円単位 :
                     return "1円未満";
-                case 2 :
+                case Hanbai.Item.税端数桁区分.十円単位 :
                     return "10円未満";
-                case 3 :
+                case Hanbai.Item.税端数桁区分.百円単位 :
                     return "100円未満";
                 default :
                     return "";
