@@ -37,10 +37,10 @@ public class RDBConnection
 			builder.Append("Data Source=" + DataSource + ";");
 
 			string __SSPI = GetSetting(prefix + "IntegratedSecurity");
-			bool useIntegracedSecurity = __SSPI.Length > 0 && bool.Parse(__SSPI);
+			bool useIntegratedSecurity = __SSPI.Length > 0 && bool.Parse(__SSPI);
 
 			// OLEDBドライバのIntegrated Security設定
-			if (useIntegracedSecurity){
+			if (useIntegratedSecurity){
 				builder.Append("Integrated Security=SSPI;");
 			} else {
 				// Windows認証を使っていない時のみ、次の設定が適用される
@@ -60,7 +60,7 @@ public class RDBConnection
 				builder.Append("Initial Catalog=" + tmpDatabase + ";");
 			}
 			
-			// ConnecitonStringを作成
+			// ConnectionStringを作成
 			__ConnectionString = builder.ToString();
 
 			__SQLType = GetSetting(prefix + "SQLType");
