@@ -28,17 +28,17 @@ namespace TanMasterMntApp
         {
         }
 
-        override protected int gf() { return bi_tanmastermnt.Append(this); }
-        override protected bool h4() { return bi_tanmastermnt.CloseBLcl(); }
+        override protected int gf() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Append(this); }
+        override protected bool h4() { return ((SyveTec.DataInputApp)bi_tanmastermnt).CloseBLcl(); }
         override protected object h2(object pm1) { return bi_tanmastermnt.Central(this, pm1); }
-        override protected int gh() { return bi_tanmastermnt.Current(this); }
-        override protected int gi() { return bi_tanmastermnt.Delete(this); }
-        override protected int gl() { return bi_tanmastermnt.First(this); }
-        override protected int gr() { return bi_tanmastermnt.Last(this); }
-        override protected int gs() { return bi_tanmastermnt.NextFh(this); }
-        override protected bool h5() { return bi_tanmastermnt.OpenALcl(this); }
-        override protected int gt() { return bi_tanmastermnt.Prev(this); }
-        override protected int gy() { return bi_tanmastermnt.Update(this); }
+        override protected int gh() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Current(this); }
+        override protected int gi() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Delete(this); }
+        override protected int gl() { return ((SyveTec.DataInputApp)bi_tanmastermnt).First(this); }
+        override protected int gr() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Last(this); }
+        override protected int gs() { return ((SyveTec.DataInputApp)bi_tanmastermnt).NextFh(this); }
+        override protected bool h5() { return ((SyveTec.DataApp)bi_tanmastermnt).OpenALcl(this); }
+        override protected int gt() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Prev(this); }
+        override protected int gy() { return ((SyveTec.DataInputApp)bi_tanmastermnt).Update(this); }
         /// <summary>
         /// The key check reads the staff master; any other item falls to the base check.
         /// </summary>
