@@ -89,25 +89,25 @@ namespace ShoMasterMntApp
             if (mr(0, 4)) { qd(1, na(bi_税率名称.Derived(this, mg(((AppliTech.WorkFrame.ItemSuper)nb(3)).cuVal)))); } 
             if (mr(0, 6)) { qd(1, na(bi_数量入力可否区分名称.DerivedLC(mg(((AppliTech.WorkFrame.ItemSuper)nb(5)).cuVal)))); } 
         } 
-        protected override bool gg() { return bi_shomastermnt.AppendChk(this); } 
-        protected override int ge() { return bi_shomastermnt.Close(); } 
-        protected override bool gn() { return bi_shomastermnt.Indicate(this); } 
+        protected override bool gg() { return (bi_shomastermnt.AppendChk(this)); } 
+        protected override int ge() { return (bi_shomastermnt.Close()); } 
+        protected override bool gn() { return (bi_shomastermnt.Indicate(this)); } 
         protected override void kq() { myFormInstance.SetMenuEnabled(mu(), Mode, InitValStatus); } 
-        protected override bool g4() { return true; } 
-        protected override int gu() { return bi_shomastermnt.SelectFh(this); } 
-        protected override bool gz() { return bi_shomastermnt.UpdateChk(this); } 
-        protected override int gf() { return bi_shomastermnt.Append(this); } 
-        protected override bool h4() { return bi_shomastermnt.CloseBLcl(); } 
-        protected override object h2(object pm1) { return bi_shomastermnt.Central(this, pm1); } 
-        protected override int gh() { return bi_shomastermnt.Current(this); } 
-        protected override int gi() { return bi_shomastermnt.Delete(this); } 
-        protected override int gl() { return bi_shomastermnt.First(this); } 
-        protected override int gr() { return bi_shomastermnt.Last(this); } 
-        protected override int gs() { return bi_shomastermnt.NextFh(this); } 
-        protected override bool h5() { return bi_shomastermnt.OpenALcl(this); } 
-        protected override int gt() { return bi_shomastermnt.Prev(this); } 
-        protected override int gy() { return bi_shomastermnt.Update(this); } 
-        protected override bool b1() { return bi_shomastermnt.BeginPrgALcl(this); } 
+        protected override bool g4() { return (true); } 
+        protected override int gu() { return (bi_shomastermnt.SelectFh(this)); } 
+        protected override bool gz() { return (bi_shomastermnt.UpdateChk(this)); } 
+        protected override int gf() { return (bi_shomastermnt.Append(this)); } 
+        protected override bool h4() { return (bi_shomastermnt.CloseBLcl()); } 
+        protected override object h2(object pm1) { return (bi_shomastermnt.Central(this, pm1)); } 
+        protected override int gh() { return (bi_shomastermnt.Current(this)); } 
+        protected override int gi() { return (bi_shomastermnt.Delete(this)); } 
+        protected override int gl() { return (bi_shomastermnt.First(this)); } 
+        protected override int gr() { return (bi_shomastermnt.Last(this)); } 
+        protected override int gs() { return (bi_shomastermnt.NextFh(this)); } 
+        protected override bool h5() { return (bi_shomastermnt.OpenALcl(this)); } 
+        protected override int gt() { return (bi_shomastermnt.Prev(this)); } 
+        protected override int gy() { return (bi_shomastermnt.Update(this)); } 
+        protected override bool b1() { return (bi_shomastermnt.BeginPrgALcl(this)); } 
         protected override int il() 
         { 
             int workInt; 
@@ -115,7 +115,7 @@ namespace ShoMasterMntApp
             else if (Qx == 3) { workInt = bi_税率コード.Check(this, mg(sy)); } 
             else if (Qx == 5) { workInt = bi_数量入力可否区分.CheckLC(mg(sy)); } 
             else { workInt = base.il(); } 
-            return workInt; 
+            return (workInt); 
         } 
         protected override int iu(int p1) 
         { 
@@ -156,7 +156,7 @@ namespace ShoMasterMntApp
                 } 
                 return 0; 
             } 
-            else { return base.iu(p1); } 
+            else { return (base.iu(p1)); } 
         } 
         protected override void j3() 
         { 
@@ -179,20 +179,20 @@ namespace ShoMasterMntApp
             WorkBool = bi_税率コード.Open(this); 
             WorkBool = bi_税率名称.Open(this); 
             WorkBool = bi_数量入力可否区分.Open(this); 
-            return base.i9(); 
+            return (base.i9()); 
         } 
         protected override string ix() 
         { 
-            if (Qx == 0) { return bi_商品コード.ShoMasterMnt_商品コード_Prompt(this); } 
-            else if (Qx == 1) { return bi_商品名称.Prompt(this); } 
-            else if (Qx == 2) { return bi_単位.Prompt(this); } 
-            else if (Qx == 3) { return bi_税率コード.Prompt(this); } 
-            else if (Qx == 4) { return bi_税率名称.Prompt(this); } 
-            else if (Qx == 5) { return bi_数量入力可否区分.Prompt(this); } 
-            else if (Qx == 7) { return bi_単価A.Prompt(this); } 
-            else if (Qx == 8) { return bi_単価B.Prompt(this); } 
-            else if (Qx == 9) { return bi_単価C.Prompt(this); } 
-            else { return base.ix(); } 
+            if (Qx == 0) { return (bi_商品コード.ShoMasterMnt_商品コード_Prompt(this)); } 
+            else if (Qx == 1) { return (bi_商品名称.Prompt(this)); } 
+            else if (Qx == 2) { return (bi_単位.Prompt(this)); } 
+            else if (Qx == 3) { return (bi_税率コード.Prompt(this)); } 
+            else if (Qx == 4) { return (bi_税率名称.Prompt(this)); } 
+            else if (Qx == 5) { return (bi_数量入力可否区分.Prompt(this)); } 
+            else if (Qx == 7) { return (bi_単価A.Prompt(this)); } 
+            else if (Qx == 8) { return (bi_単価B.Prompt(this)); } 
+            else if (Qx == 9) { return (bi_単価C.Prompt(this)); } 
+            else { return (base.ix()); } 
         } 
         protected override bool i3(int p1, object p9) 
         { 
@@ -203,17 +203,17 @@ namespace ShoMasterMntApp
         } 
         protected override object ij() 
         { 
-            if (Qx == 0) { return bi_商品コード.ShoMasterMnt_商品コード_Slist(this, nm(0)); } 
-            else if (Qx == 3) { return bi_税率コード.Slist(this, nm(3)); } 
-            else if (Qx == 5) { return bi_数量入力可否区分.Slist(this, nm(5)); } 
-            else { return base.ij(); } 
+            if (Qx == 0) { return (bi_商品コード.ShoMasterMnt_商品コード_Slist(this, nm(0))); } 
+            else if (Qx == 3) { return (bi_税率コード.Slist(this, nm(3))); } 
+            else if (Qx == 5) { return (bi_数量入力可否区分.Slist(this, nm(5))); } 
+            else { return (base.ij()); } 
         } 
         internal ShoMasterMntFormBase(string[] pm_MainArgs, AppliTech.WorkFrame.FormBase pm_parentFB, Fr_ShoMasterMnt pm_form, System.ComponentModel.IContainer pm_Container, System.Windows.Forms.Control pm_ModeBar, System.Windows.Forms.Control pm_StatusBar, System.Windows.Forms.VScrollBar pm_Scrl, System.Windows.Forms.VScrollBar pm_EScrl, string pm_DateTime): base(pm_parentFB, pm_form, pm_Container, pm_ModeBar, pm_StatusBar, pm_Scrl, pm_EScrl) 
         { 
             try 
             { 
                 this.MainArgs = pm_MainArgs; PxDe = 0; PxEDe = 0; 
-                myFormInstance = pm_form; myForm = pm_form; 
+                myFormInstance = pm_form; myForm = (System.Windows.Forms.Form)pm_form; 
                 MainForm = string.Empty; 
                 MyTitle = "商品マスタ保守"; 
                 FormWidth = pm_form.Width; FormHeight = pm_form.Height; 
@@ -250,7 +250,7 @@ namespace ShoMasterMntApp
             catch (System.Exception ex) { ni(ex); } 
             finally { baseFB.CurrentFormBaseId = SavedFormBaseId; baseFB.CurrentFormBase = SavedFormBase; } return; 
         } 
-        internal bool ProcessTabKey(bool forward) { return base.tk(forward); } 
+        internal bool ProcessTabKey(bool forward) { return (base.tk(forward)); } 
         internal void SetupOnePiece() 
         { 
             try 
@@ -274,16 +274,16 @@ namespace ShoMasterMntApp
         protected override void ke() { aeBase.AE_Exit(this); } 
         protected override bool ka(char pm_Char, short pm_KeyInOkClass) 
         { 
-            if (Mode == 3) { return false; } 
-            return aeBase.AE_KeyInOkChar(this, pm_Char, pm_KeyInOkClass); 
+            if (Mode == 3) { return (false); } 
+            return (aeBase.AE_KeyInOkChar(this, pm_Char, pm_KeyInOkClass)); 
         } 
         protected override Microsoft.VisualBasic.MsgBoxResult kg(System.Windows.Forms.IWin32Window pm_owner, string pm_Message, Microsoft.VisualBasic.MsgBoxStyle pm_MsgStyle, string pm_MsgTitle) 
         { 
-            return aeBase.AE_MsgBox(pm_owner, pm_Message, pm_MsgStyle, pm_MsgTitle); 
+            return (aeBase.AE_MsgBox(pm_owner, pm_Message, pm_MsgStyle, pm_MsgTitle)); 
         } 
-        protected override bool kc(string pm_MsgCode) { return aeBase.AE_MsgLibrary(this, pm_MsgCode, string.Empty); } 
+        protected override bool kc(string pm_MsgCode) { return (aeBase.AE_MsgLibrary(this, pm_MsgCode, string.Empty)); } 
         protected override void k6() { aeBase.AE_Beep(); } 
-        protected override int k2(int pm_LogCode, System.Exception pm_ex, string pm_LogMsg) { return aeBase.AE_Log(this, pm_LogCode, pm_ex, pm_LogMsg); } 
-        protected override bool k3(string pm_DebugMessage, bool pm_AvoidBug) { return false; } 
+        protected override int k2(int pm_LogCode, System.Exception pm_ex, string pm_LogMsg) { return (aeBase.AE_Log(this, pm_LogCode, pm_ex, pm_LogMsg)); } 
+        protected override bool k3(string pm_DebugMessage, bool pm_AvoidBug) { return (false); } 
     } 
 } 
